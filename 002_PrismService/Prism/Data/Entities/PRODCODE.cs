@@ -5,7 +5,7 @@ using System.Data.Linq.Mapping;
 using System.Data;
 using System.Linq.Expressions;
 
-namespace PeldeZo
+namespace Prism.Data.Entities
 {
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.PRODCODE")]
 	public partial class PRODCODE : INotifyPropertyChanging, INotifyPropertyChanged
