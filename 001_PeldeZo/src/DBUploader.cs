@@ -118,7 +118,7 @@ namespace PeldeZo
 		public void uploadToAzure(string path) {
 			updateProgressMethod(50, "Uploading Menu");
 			Log.Info("Location UUID::::" + Util.getUUID());
-            CloudBlobClient serviceClient = new CloudBlobClient (new Uri("https://menuassets.example/?SAS_TOKEN_PLACEHOLDER"));
+            CloudBlobClient serviceClient = new CloudBlobClient (new Uri(Properties.Settings.Default.menuBlobAddress));
             CloudBlobContainer container = serviceClient.GetContainerReference ("prism-menus");
             // The blob is named by the location identifier.
             CloudAppendBlob blockBlob = container.GetAppendBlobReference (Util.getUUID() + ".xml");

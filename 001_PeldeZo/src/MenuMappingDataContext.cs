@@ -2,6 +2,7 @@ using System.Data;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Linq.Expressions;
+using Prism.Data.Entities;
 
 namespace PeldeZo
 {

@@ -1163,4 +1163,13 @@ namespace PeldeZo
 			}
 		}
 	}
+
+	static class Program
+	{
+		[STAThread]
+		static void Main()
+		{
+			System.Windows.Forms.Application.Run(new MainForm());
+		}
+	}
 }
