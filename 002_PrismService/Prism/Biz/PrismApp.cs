@@ -1,8 +1,7 @@
 using System;
-using System.IO;
-using System.Reflection;
 using Prism.Biz.Utility;
 using Prism.Data;
+using Prism.Util;
 
 namespace Prism.Biz
 {
@@ -47,11 +46,7 @@ namespace Prism.Biz
         /// <summary>The folder of the program that runs.</summary>
         public string AppDirectory
         {
-            get
-            {
-                Assembly entry = Assembly.GetEntryAssembly();
-                return null == entry ? AppDomain.CurrentDomain.BaseDirectory : Path.GetDirectoryName(entry.Location);
-            }
+            get { return Misc.AppDirectory; }
         }
 
         /// <summary>Checks that the database answers, reporting each step through pProgress.</summary>

@@ -35,6 +35,16 @@ namespace Prism.Biz
             return GetString(pName, pCached).GetInt(0);
         }
 
+        /// <summary>Stores the setting's value and keeps it in the cache.</summary>
+        internal static void SetString(string pName, string pValue)
+        {
+            using (DALConnection conn = PrismApp.Get().db.DAL.ConnectDB())
+                if (0 == conn.Execute("UPDATE SETTINGS SET cValue=@value WHERE cName=@name", new { name = pName, value = pValue }))
+                    conn.Execute("INSERT INTO SETTINGS (cName, cValue) VALUES (@name, @value)", new { name = pName, value = pValue });
+            lock (_Cache)
+                _Cache[pName] = pValue;
+        }
+
         public static void ClearCache()
         {
             lock (_Cache)

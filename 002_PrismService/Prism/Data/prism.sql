@@ -493,6 +493,45 @@ CREATE TABLE LOGENTRIES (
   cLogger NVARCHAR(128) NULL,
   cMessage NVARCHAR(MAX) NULL
 );
+CREATE TABLE AREATYPES (
+  iID INT IDENTITY(1,1) PRIMARY KEY,
+  cCode NVARCHAR(3) NOT NULL,
+  cName NVARCHAR(30) NOT NULL
+);
+CREATE TABLE SECTORS (
+  iID INT IDENTITY(1,1) PRIMARY KEY,
+  cName NVARCHAR(30) NOT NULL,
+  iAreaTypeID INT NOT NULL DEFAULT 0,
+  nDeliveryCharge MONEY NOT NULL DEFAULT 0
+);
+CREATE TABLE CITIES (
+  iID INT IDENTITY(1,1) PRIMARY KEY,
+  cCity NVARCHAR(30) NOT NULL,
+  cState NVARCHAR(2) NOT NULL DEFAULT ''
+);
+CREATE TABLE ZIPS (
+  iID INT IDENTITY(1,1) PRIMARY KEY,
+  cZip NVARCHAR(10) NOT NULL,
+  cCity NVARCHAR(30) NOT NULL DEFAULT '',
+  lDeliver BIT NOT NULL DEFAULT 0
+);
+CREATE TABLE STREETS (
+  iID INT IDENTITY(1,1) PRIMARY KEY,
+  cStreet NVARCHAR(50) NOT NULL,
+  iLowNo INT NOT NULL DEFAULT 0,
+  iHighNo INT NOT NULL DEFAULT 0,
+  cCity NVARCHAR(30) NOT NULL DEFAULT '',
+  cZip NVARCHAR(10) NOT NULL DEFAULT '',
+  iSectorID INT NOT NULL DEFAULT 0
+);
+CREATE TABLE PHONELIST (
+  iID INT IDENTITY(1,1) PRIMARY KEY,
+  cPhone NVARCHAR(14) NOT NULL,
+  cName NVARCHAR(40) NOT NULL DEFAULT '',
+  cAddress NVARCHAR(50) NOT NULL DEFAULT '',
+  cCity NVARCHAR(30) NOT NULL DEFAULT '',
+  cZip NVARCHAR(10) NOT NULL DEFAULT ''
+);
 
 INSERT INTO SETTINGS (cName, cValue) VALUES ('PRISMSERVICE_HTTP_PORT', '8780');
 INSERT INTO SETTINGS (cName, cValue) VALUES ('PRISMSERVICE_HTTPS_PORT', '8743');
@@ -515,3 +554,29 @@ INSERT INTO PRODCODE (iProdCode, cCodeName, cCode, iSequence, lPrimary) VALUES (
 INSERT INTO PRODCODE (iProdCode, cCodeName, cCode, iSequence, lPrimary) VALUES (3, 'Drinks', 'DR', 3, 0);
 INSERT INTO MENUITEM DEFAULT VALUES;
 INSERT INTO MENUITEM DEFAULT VALUES;
+INSERT INTO ORDERTYPES (cOrderCode, cOrderType, lWeb, lNotify, lCCRtePrt) VALUES ('D', 'Delivery', 0, 0, 0);
+INSERT INTO ORDERTYPES (cOrderCode, cOrderType, lWeb, lNotify, lCCRtePrt) VALUES ('C', 'Carry Out', 0, 0, 0);
+INSERT INTO ORDERTYPES (cOrderCode, cOrderType, lWeb, lNotify, lCCRtePrt) VALUES ('WD', 'Web Delivery', 1, 1, 0);
+INSERT INTO ORDERTYPES (cOrderCode, cOrderType, lWeb, lNotify, lCCRtePrt) VALUES ('WC', 'Web Carry Out', 1, 0, 1);
+INSERT INTO DAILY (START_DATE) VALUES ('2026-12-14 00:00:00.000');
+INSERT INTO DRIVERRUN (dDate, tRouted, tCheckIn, iDriverNo) VALUES ('2026-12-14 00:00:00.000', '2026-12-14 18:05:00.000', NULL, 7);
+INSERT INTO ORDERS (ORDER_NO, dDate, tOrdered, iDriverRunID, lPrinted, cXML) VALUES (1000, '2026-12-14 00:00:00.000', '2026-12-14 17:40:00.000', 1, 1,
+  '<Order Source="Phone"><Check CheckNo="1" OrderCode="D" Customer="Ann Lee" Phone="217-555-0100" Address="2500 S 6th St" Tax="1.10"><Item Code="P12" Description="Large Pizza" Qty="1" Price="12.49" /><Tender TransType="CS" Amount="13.59" /></Check></Order>');
+INSERT INTO AREATYPES (cCode, cName) VALUES ('A', 'Delivery area');
+INSERT INTO AREATYPES (cCode, cName) VALUES ('X', 'Outside the area');
+INSERT INTO SECTORS (cName, iAreaTypeID, nDeliveryCharge) VALUES ('Downtown', 1, 1.50);
+INSERT INTO SECTORS (cName, iAreaTypeID, nDeliveryCharge) VALUES ('South', 1, 2.50);
+INSERT INTO CITIES (cCity, cState) VALUES ('Springfield', 'IL');
+INSERT INTO CITIES (cCity, cState) VALUES ('Chatham', 'IL');
+INSERT INTO ZIPS (cZip, cCity, lDeliver) VALUES ('62701', 'Springfield', 1);
+INSERT INTO ZIPS (cZip, cCity, lDeliver) VALUES ('62703', 'Springfield', 1);
+INSERT INTO ZIPS (cZip, cCity, lDeliver) VALUES ('62629', 'Chatham', 0);
+INSERT INTO STREETS (cStreet, iLowNo, iHighNo, cCity, cZip, iSectorID) VALUES ('Main St', 1, 899, 'Springfield', '62701', 1);
+INSERT INTO STREETS (cStreet, iLowNo, iHighNo, cCity, cZip, iSectorID) VALUES ('S 6th St', 1000, 3999, 'Springfield', '62703', 2);
+INSERT INTO PHONELIST (cPhone, cName, cAddress, cCity, cZip) VALUES ('217-555-0100', 'Ann Lee', '2500 S 6th St', 'Springfield', '62703');
+INSERT INTO SETTINGS (cName, cValue) VALUES ('MAPPING_ATDOORAPI_PASSWORD', 'atdoor-secret');
+INSERT INTO SETTINGS (cName, cValue) VALUES ('EZSYNC_SERVER', '127.0.0.1:8785');
+INSERT INTO SETTINGS (cName, cValue) VALUES ('STORENET_BACKUP_SERVER', '127.0.0.1:8785');
+INSERT INTO SETTINGS (cName, cValue) VALUES ('EXPORT_BACKUP_PATH', 'backups');
+INSERT INTO SETTINGS (cName, cValue) VALUES ('BACKUP_SYNC_ID', '0');
+INSERT INTO STATIONSTATUS (cStation, cApplication, cActivity, lLockedOut, lService) VALUES ('MANAGER', 'PrismService.exe', 'Running', 0, 1);

@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using System.Xml;
 
@@ -12,7 +11,7 @@ namespace Prism.Util
     {
         public static string ConfigFile
         {
-            get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Prism.config"); }
+            get { return Path.Combine(Misc.AppDirectory, "Prism.config"); }
         }
 
         /// <summary>The setting's text, or pDefault when the file or the setting is missing.</summary>
