@@ -17,6 +17,7 @@ namespace PrismService
         /// </summary>
         static void Main()
             {
+            System.AppDomain.CurrentDomain.UnhandledException += PrismSvc.CurrentDomain_UnhandledException;
             ServiceBase[] ServicesToRun;
             ServicesToRun = new ServiceBase[]
                     {

@@ -6,17 +6,12 @@ using System.Xml;
 using System.ServiceModel.Description;
 using Prism.Util;
 using Prism.Data;
-using Prism.Data.Query;
 using Prism.Data.Entities;
 using Prism.Util.Logging;
-using Prism.Util.Excel;
-using Prism.Util.Mail;
-using Prism.Util.Text;
 using Prism.Biz;
 using Prism.Biz.CreditCardProcessing;
 using Prism.Biz.CreditCardProcessing.Heartland;
 using Prism.Biz.GoogleMaps;
-using windows = Prism.Util.Windows;
 using Hps.Exchange.PosGateway.Client;
 
 

@@ -9,7 +9,6 @@ using Prism.Util;
 using Prism.Biz;
 using Prism.Data;
 using Prism.Data.Entities;
-using Prism.Data.Query;
 using Prism.Util.Logging;
 
 namespace PrismService.BackgroundProcesses
@@ -73,7 +72,9 @@ namespace PrismService.BackgroundProcesses
             LastStatus = ConnectedStatus.Failure;
             Log.DebugFormat("ping FAILURE");
           }
-          catch (PingException)
+          // Mono reports a host it cannot resolve as a SocketException, where .NET wraps it in a
+          // PingException.
+          catch (Exception ex) when (ex is PingException || ex is System.Net.Sockets.SocketException)
           {
             Log.DebugFormat("ping ERROR");
             LastStatus = ConnectedStatus.Failure;

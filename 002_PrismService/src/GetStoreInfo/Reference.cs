@@ -183,6 +183,143 @@ namespace PrismService.GetStoreInfo
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://tempuri.org/")]
+    public class GetStoreCertRequestBody
+    {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=0)]
+        public int iKeylokNo;
+        
+        public GetStoreCertRequestBody()
+        {
+        }
+        
+        public GetStoreCertRequestBody(int iKeylokNo)
+        {
+            this.iKeylokNo = iKeylokNo;
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://tempuri.org/")]
+    public class GetStoreCertResponseBody
+    {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=0)]
+        public string GetStoreCertResult;
+        
+        public GetStoreCertResponseBody()
+        {
+        }
+        
+        public GetStoreCertResponseBody(string GetStoreCertResult)
+        {
+            this.GetStoreCertResult = GetStoreCertResult;
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    public class GetRequest
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="Get", Namespace="http://tempuri.org/", Order=0)]
+        public PrismService.GetStoreInfo.GetRequestBody Body;
+        
+        public GetRequest()
+        {
+        }
+        
+        public GetRequest(PrismService.GetStoreInfo.GetRequestBody Body)
+        {
+            this.Body = Body;
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://tempuri.org/")]
+    public class GetRequestBody
+    {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=0)]
+        public int iKeylokNo;
+        
+        public GetRequestBody()
+        {
+        }
+        
+        public GetRequestBody(int iKeylokNo)
+        {
+            this.iKeylokNo = iKeylokNo;
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://tempuri.org/")]
+    public class GetResponseBody
+    {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=0)]
+        public string GetResult;
+        
+        public GetResponseBody()
+        {
+        }
+        
+        public GetResponseBody(string GetResult)
+        {
+            this.GetResult = GetResult;
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    public class TestURLRequest
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="TestURL", Namespace="http://tempuri.org/", Order=0)]
+        public PrismService.GetStoreInfo.TestURLRequestBody Body;
+        
+        public TestURLRequest()
+        {
+        }
+        
+        public TestURLRequest(PrismService.GetStoreInfo.TestURLRequestBody Body)
+        {
+            this.Body = Body;
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    public class TestWSDLRequest
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="TestWSDL", Namespace="http://tempuri.org/", Order=0)]
+        public PrismService.GetStoreInfo.TestWSDLRequestBody Body;
+        
+        public TestWSDLRequest()
+        {
+        }
+        
+        public TestWSDLRequest(PrismService.GetStoreInfo.TestWSDLRequestBody Body)
+        {
+            this.Body = Body;
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     public class GetStoreInfoSoapClient : System.ServiceModel.ClientBase<PrismService.GetStoreInfo.GetStoreInfoSoap>, PrismService.GetStoreInfo.GetStoreInfoSoap
     {
