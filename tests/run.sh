@@ -1,0 +1,29 @@
+#!/usr/bin/env bash
+# The test command: installs what a new machine lacks, builds, starts the stand-ins the tests use
+# on 127.0.0.1 (SQL Server, Azurite, vendor services), runs the tests under Xvfb and ends with a
+# line "N passed, N failed".
+source "$(dirname "$0")/../stubs/env.sh"
+install_missing
+build_all
+start_sqlserver
+start_azurite
+start_vendor
+write_registry "Galvano PrISM 8.0" CurrentUser
+write_registry "Galvano PrISM Service 8.0" LocalMachine
+for dir in "$ROOT/tests/Prism.Tests/bin/Debug/net48" "$ROOT/002_PrismService/bin/Debug/net48"; do
+  write_service_files "$dir"
+done
+TESTBIN="$ROOT/tests/Prism.Tests/bin/Debug/net48"
+mkdir -p "$TESTBIN/backups"
+cp "$RUN/prism.db" "$TESTBIN/backups/Prism-ExportBackup-$(date +%Y%m%d).db"
+export BLOB_ADDRESS PRISM_ROOT="$ROOT"
+set +e
+xvfb-run -a dotnet test "$ROOT/tests/Prism.Tests" --no-build 2>&1 | tee "$RUN/test.log"
+stop_bg vendor
+stop_bg azurite
+stop_bg sqlserver
+summary=$(grep -E "^(Passed|Failed)!" "$RUN/test.log" | tail -1)
+passed=$(echo "$summary" | sed -n 's/.*Passed: *\([0-9]*\).*/\1/p')
+failed=$(echo "$summary" | sed -n 's/.*Failed: *\([0-9]*\),.*/\1/p')
+echo "${passed:-0} passed, ${failed:-1} failed"
+[ "${failed:-1}" = 0 ] && [ "${passed:-0}" -gt 0 ]
