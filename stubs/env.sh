@@ -11,9 +11,12 @@ mkdir -p "$RUN"
 
 # Debian packages, npm and NuGet packages a new machine lacks.
 install_missing() {
-  if ! command -v mono-service >/dev/null || ! command -v xvfb-run >/dev/null || ! command -v csharp >/dev/null; then
-    apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mono-complete mono-4.0-service xvfb >/dev/null
-  fi
+  local tool
+  for tool in mono-service xvfb-run csharp curl openssl; do
+    command -v $tool >/dev/null && continue
+    apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mono-complete mono-4.0-service xvfb curl openssl >/dev/null
+    break
+  done
   [ -x "$ROOT/stubs/azurite/node_modules/.bin/azurite-blob" ] || (cd "$ROOT/stubs/azurite" && npm install --no-audit --no-fund --silent)
 }
 
@@ -55,7 +58,7 @@ blob_sas() {
   local key="Eby8vdM02xNOcqFlqUwJPLlmEtlCDXJ1OUzFT50uSRZ6IFsuFq2UVErCz4I6tq/K1SZFPTOtr/KBHBeksoGMGw=="
   local se; se=$(date -u -d '+1 day' +%Y-%m-%dT%H:%M:%SZ)
   local sign; sign=$(printf 'devstoreaccount1\nrwdlacup\nb\nsco\n\n%s\n\nhttps,http\n2018-03-28\n' "$se" |
-    openssl dgst -sha256 -mac HMAC -macopt "hexkey:$(echo -n "$key" | base64 -d | xxd -p -c 256)" -binary | base64)
+    openssl dgst -sha256 -mac HMAC -macopt "hexkey:$(printf %s "$key" | base64 -d | od -An -v -tx1 | tr -d " \n")" -binary | base64)
   printf 'sv=2018-03-28&ss=b&srt=sco&sp=rwdlacup&se=%s&spr=https,http&sig=%s' "$se" "$(printf %s "$sign" | sed 's/+/%2B/g; s/\//%2F/g; s/=/%3D/g')"
 }
 

@@ -1,8 +1,12 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
 using System.Data.SqlClient;
+using System.IO;
 using System.Linq;
 using PeldeZo;
 using Prism.Biz;
+using Prism.Biz.ImportExport;
 using Prism.Data;
 using Prism.Data.Entities;
 using Xunit;
@@ -77,6 +81,29 @@ namespace Prism.Tests
             string details = new string('x', 9000) + "é";
             Prism.Biz.EventLogging.EventLogger.XMLLogEvent("Long", details);
             Assert.Equal(details, Db.Scalar("SELECT cDetails FROM EVENTLOG WHERE cEvent='Long' ORDER BY iID DESC"));
+        }
+
+        [Fact]
+        public void ExportCopiesTheSetsTablesIntoASqliteFileAndReportsAFailure()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "prism-export-test.db");
+            File.Delete(file);
+            var tables = new List<string>();
+            var result = new DBImportExport().Execute(PrismApp.Get().dbSettings, DBSettings.SQLite(file), TableExportSet.GetWebExport(), (percent, table) => tables.Add(table));
+            Assert.True(result.Success, Convert.ToString(result.CoreException));
+            Assert.Equal(TableExportSet.GetWebExport().Tables, tables);
+            using (DALConnection conn = new DAL(DBSettings.SQLite(file)).ConnectDB())
+            using (IDbCommand cmd = conn.RawConn.CreateCommand())
+            {
+                cmd.CommandText = "SELECT group_concat(cName) FROM PRICESIZE";
+                Assert.Equal("Small,Medium,Large", cmd.ExecuteScalar());
+                cmd.CommandText = "SELECT nPrice FROM PRICING WHERE iSizeID=3";
+                Assert.Equal(12.49m, Convert.ToDecimal(cmd.ExecuteScalar()));
+            }
+
+            var failed = new DBImportExport().Execute(PrismApp.Get().dbSettings, DBSettings.SQLite(file), new TableExportSet("NO_SUCH_TABLE"), null);
+            Assert.False(failed.Success);
+            Assert.IsType<SqlException>(failed.CoreException);
         }
     }
 }

@@ -29,6 +29,7 @@ namespace Prism.Tests
                 var remote = new ChannelFactory<IRemoteServices>(new BasicHttpBinding(), "http://localhost:8780/PrismService/RemoteServices.wsdl");
                 Assert.StartsWith("<GetOrderNo OrderNo=", remote.CreateChannel().RemoteRequest("<GetOrderNo/>"));
                 Assert.Contains("ipport=0.0.0.0:8743 certhash=", File.ReadAllText(Path.Combine(service.Folder, "netsh-sslcert.txt")));
+                Assert.True(Requests.WaitFor(() => 0 < Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM LOGENTRIES WHERE cMessage='</StartupThread>'")), 5));
 
                 Assert.True(service.Terminate());
                 Assert.Contains("</OnStop>", service.Log);

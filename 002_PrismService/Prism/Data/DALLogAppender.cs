@@ -30,7 +30,7 @@ namespace Prism.Data
             {
                 using (DALConnection conn = PrismApp.Get().db.DAL.ConnectDB())
                     conn.Execute("INSERT INTO LOGENTRIES (tDate, cLevel, cLogger, cMessage) VALUES (@tDate, @cLevel, @cLogger, @cMessage)",
-                        new { tDate = loggingEvent.TimeStamp, cLevel = loggingEvent.Level.Name, cLogger = loggingEvent.LoggerName, cMessage = RenderLoggingEvent(loggingEvent) });
+                        new { tDate = loggingEvent.TimeStamp, cLevel = loggingEvent.Level.Name, cLogger = loggingEvent.LoggerName, cMessage = loggingEvent.RenderedMessage });
             }
             catch (Exception)
             {

@@ -27,7 +27,9 @@ namespace Prism.Data
             {
                 if (null != SQLiteFile)
                     return "Data Source=" + SQLiteFile;
-                var builder = new SqlConnectionStringBuilder { DataSource = Server, InitialCatalog = Database };
+                // The DAL takes no part in ambient transactions: Mono's ServiceHost.Open leaves one
+                // on the thread that opens it.
+                var builder = new SqlConnectionStringBuilder { DataSource = Server, InitialCatalog = Database, Enlist = false };
                 if (string.IsNullOrEmpty(User))
                     builder.IntegratedSecurity = true;
                 else
