@@ -303,9 +303,9 @@ namespace PrismService
 
             int n = 0;
             args[n++] = string.Format(arguments, Settings.PrismServiceHTTPSPort, cert.Thumbprint, "{C8D5E523-B3C5-4DCE-88CB-A3F92DFD7A98}");
-            // The delete targets the HTTP port setting while the add uses the HTTPS port. When
-            // they are equal, this clears a stale binding so the add does not fail as a duplicate.
-            args[n++] = string.Format(arguments2, Settings.PrismServiceHTTPPort);
+            // The delete clears a stale binding on the HTTPS port so the add does not fail as a
+            // duplicate.
+            args[n++] = string.Format(arguments2, Settings.PrismServiceHTTPSPort);
             // Delete runs before add. The exit codes of netsh are not checked, so a failed bind is
             // only noticed when the host is used.
             process.StartInfo.Arguments = args[1];

@@ -19,16 +19,20 @@ namespace Prism.Tests
         }
 
         [Fact]
-        public void S1_StartOpensBothEndpointsWithTheCertificateBoundAndSigtermClosesThem()
+        public void S1_StartBindsTheCertificateOpensBothEndpointsAndSigtermClosesThem()
         {
-            using (var service = new ServiceRun("start"))
+            string stale = "ipport=0.0.0.0:8743 certhash=00112233 appid={C8D5E523-B3C5-4DCE-88CB-A3F92DFD7A98} \n";
+            string thumbprint;
+            using (Stream pfx = typeof(PrismSvc).Assembly.GetManifestResourceStream("PrismService.cert.PrismService.pfx"))
+                thumbprint = new System.Security.Cryptography.X509Certificates.X509Certificate2(new BinaryReader(pfx).ReadBytes((int)pfx.Length), "").Thumbprint;
+            using (var service = new ServiceRun("start", stale))
             {
                 Assert.True(Requests.WaitFor(ServiceRun.Answers, 30), service.Log);
                 var station = new ChannelFactory<IStationServices>(new BasicHttpBinding(), "http://localhost:8780/PrismService/StationServices.wsdl");
                 Assert.StartsWith("<Status ServerTime=", station.CreateChannel().StationRequest("POS1", "<GetStatus/>"));
                 var remote = new ChannelFactory<IRemoteServices>(new BasicHttpBinding(), "http://localhost:8780/PrismService/RemoteServices.wsdl");
                 Assert.StartsWith("<GetOrderNo OrderNo=", remote.CreateChannel().RemoteRequest("<GetOrderNo/>"));
-                Assert.Contains("ipport=0.0.0.0:8743 certhash=", File.ReadAllText(Path.Combine(service.Folder, "netsh-sslcert.txt")));
+                Assert.StartsWith("ipport=0.0.0.0:8743 certhash=" + thumbprint + " ", File.ReadAllText(Path.Combine(service.Folder, "netsh-sslcert.txt")));
                 Assert.True(Requests.WaitFor(() => 0 < Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM LOGENTRIES WHERE cMessage='</StartupThread>'")), 5));
 
                 Assert.True(service.Terminate());

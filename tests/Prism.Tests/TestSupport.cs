@@ -128,16 +128,19 @@ namespace Prism.Tests
         readonly Process _process;
         readonly string _dir;
 
-        public ServiceRun(string name)
+        /// <summary>pNetshBindings: the HTTPS bindings an earlier start left, if any.</summary>
+        public ServiceRun(string name, string pNetshBindings = null)
         {
             _dir = Path.Combine(Root, "run", "test-" + name);
             if (Directory.Exists(_dir))
                 Directory.Delete(_dir, true);
             Directory.CreateDirectory(_dir);
             File.Copy(Path.Combine(Root, "stubs/netsh/bin/Debug/net48/netsh.exe"), Path.Combine(_dir, "netsh.exe"));
+            if (null != pNetshBindings)
+                File.WriteAllText(Path.Combine(_dir, "netsh-sslcert.txt"), pNetshBindings);
             _process = Process.Start(new ProcessStartInfo("mono-service",
                 string.Format("--no-daemon -l:{0}/service.lock -d:{0} {1}/002_PrismService/bin/Debug/net48/PrismService.exe", _dir, Root))
-            { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
+            { UseShellExecute = false });
         }
 
         public string Folder { get { return _dir; } }
