@@ -1,3 +1,4 @@
+// Stand-in for the store's Keylok licence dongle, a device this machine does not have.
 namespace Prism.Util
 {
     /// <summary>

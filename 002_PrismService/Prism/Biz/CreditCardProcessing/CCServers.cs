@@ -64,7 +64,11 @@ namespace Prism.Biz.CreditCardProcessing
         {
             var request = new XmlDocument();
             request.LoadXml("<TRANSACTION>" + pRequestXML + "</TRANSACTION>");
-            Func<string, string> field = name => (request.DocumentElement.SelectSingleNode(".//" + name) ?? request.CreateElement(name)).InnerText;
+            Func<string, string> field = name =>
+            {
+                XmlNode node = request.DocumentElement.SelectSingleNode(".//" + name);
+                return null == node ? "" : node.InnerText;
+            };
             string command = field("COMMAND");
             bool byTransaction = command.Equals("VOID", StringComparison.OrdinalIgnoreCase) || command.Equals("TIP", StringComparison.OrdinalIgnoreCase);
             ProcessorReply reply = Processor.Process(pProcessor, command, byTransaction ? field("TROUTD") : field("ACCT_NUM"), field("TRANS_AMOUNT").GetDecimal());

@@ -1,3 +1,4 @@
+// Stand-in for the ordering engine: orders keep what their XML says (see Order).
 using System;
 using System.Collections.Generic;
 using System.Globalization;

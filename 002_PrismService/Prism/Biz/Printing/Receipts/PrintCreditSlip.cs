@@ -1,3 +1,4 @@
+// Stand-in for the receipt printer: the credit slip goes to the log.
 using System.Text;
 using Prism.Biz.CreditCardProcessing;
 using Prism.Biz.Ordering;
