@@ -3,6 +3,7 @@
 # on 127.0.0.1 (SQL Server, Azurite, vendor services), runs the tests under Xvfb and ends with a
 # line "N passed, N failed".
 source "$(dirname "$0")/../stubs/env.sh"
+trap '[ -n "$reported" ] || echo "0 passed, 1 failed"' EXIT
 install_missing
 build_all
 start_sqlserver
@@ -26,4 +27,5 @@ summary=$(grep -E "^(Passed|Failed)!" "$RUN/test.log" | tail -1)
 passed=$(echo "$summary" | sed -n 's/.*Passed: *\([0-9]*\).*/\1/p')
 failed=$(echo "$summary" | sed -n 's/.*Failed: *\([0-9]*\),.*/\1/p')
 echo "${passed:-0} passed, ${failed:-1} failed"
+reported=1
 [ "${failed:-1}" = 0 ] && [ "${passed:-0}" -gt 0 ]
