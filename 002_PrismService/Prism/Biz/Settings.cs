@@ -51,22 +51,21 @@ namespace Prism.Biz
                 _Cache.Clear();
         }
 
+        /// <summary>The port setting, or pDefault when it is not set to a port.</summary>
+        private static int Port(string pName, int pDefault)
+        {
+            int port = GetInt(pName, true);
+            return port.Between(1, 65535) ? port : pDefault;
+        }
+
         public static int PrismServiceHTTPPort
         {
-            get
-            {
-                int port = GetInt(categoryXMLAndWebInterface.PRISMSERVICE_HTTP_PORT, true);
-                return port.Between(1, 65535) ? port : 80;
-            }
+            get { return Port(categoryXMLAndWebInterface.PRISMSERVICE_HTTP_PORT, 80); }
         }
 
         public static int PrismServiceHTTPSPort
         {
-            get
-            {
-                int port = GetInt(categoryXMLAndWebInterface.PRISMSERVICE_HTTPS_PORT, true);
-                return port.Between(1, 65535) ? port : 443;
-            }
+            get { return Port(categoryXMLAndWebInterface.PRISMSERVICE_HTTPS_PORT, 443); }
         }
 
         /// <summary>The store's business day (SYSTEM_DATE), today when it is not set.</summary>

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data.Linq.Mapping;
 using System.Linq;
 using System.Reflection;
+using Prism.Util;
 
 namespace Prism.Data
 {
@@ -42,7 +43,7 @@ namespace Prism.Data
         {
             Type t = Nullable.GetUnderlyingType(_Property.PropertyType) ?? _Property.PropertyType;
             object value = null == pValue || DBNull.Value == pValue ? null
-                : t == typeof(bool) && pValue is string ? (object)("1" == (string)pValue || "true".Equals((string)pValue, StringComparison.OrdinalIgnoreCase))
+                : t == typeof(bool) && pValue is string ? (object)((string)pValue).GetBoolean()
                 : Convert.ChangeType(pValue, t, System.Globalization.CultureInfo.InvariantCulture);
             _Property.SetValue(pEntity, value, null);
         }

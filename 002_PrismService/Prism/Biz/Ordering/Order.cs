@@ -33,13 +33,25 @@ namespace Prism.Biz.Ordering
 
         /// <summary>Loads a saved order; a read-only one cannot be saved.</summary>
         public Order(int pOrderNo, bool pReadOnly)
+            : this(Load(pOrderNo), pReadOnly)
         {
-            _Row = PrismApp.Get().db.Select<ORDERS>("WHERE ORDER_NO=@orderNo", new { orderNo = pOrderNo }).SingleOrDefault();
-            if (null == _Row)
-                throw new Exception(string.Format("Order {0} not found", pOrderNo));
+        }
+
+        /// <summary>The order a row already read holds.</summary>
+        internal Order(ORDERS pRow, bool pReadOnly)
+        {
+            _Row = pRow;
             _ReadOnly = pReadOnly;
             _Doc.LoadXml(_Row.cXML);
             LoadChecks();
+        }
+
+        private static ORDERS Load(int pOrderNo)
+        {
+            ORDERS row = PrismApp.Get().db.Select<ORDERS>("WHERE ORDER_NO=@orderNo", new { orderNo = pOrderNo }).SingleOrDefault();
+            if (null == row)
+                throw new Exception(string.Format("Order {0} not found", pOrderNo));
+            return row;
         }
 
         private XmlElement Root

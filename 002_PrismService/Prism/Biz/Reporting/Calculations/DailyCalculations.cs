@@ -27,7 +27,7 @@ namespace Prism.Biz.Reporting.Calculations
             var db = PrismApp.Get().db;
             var orders = new List<List<Check>>();
             foreach (ORDERS row in db.Select<ORDERS>("WHERE dDate=@day", new { day = _Daily.START_DATE.Value }))
-                using (var order = new Order(row.ORDER_NO, true))
+                using (var order = new Order(row, true))
                     orders.Add(order.Checks.Where(c => !_ExcludeCancelled || !c.lCancelled).ToList());
             List<Check> checks = orders.SelectMany(o => o).ToList();
             if (pSales)
