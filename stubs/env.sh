@@ -93,9 +93,7 @@ start_vendor() {
   wait_port $VENDOR_PORT
 }
 
-# Prism.config and the WSATInfo.xml cache in the service's folder. The cache holds what WSAT
-# answers for the store's dongle, as the service writes it when a dongle is attached; the
-# Keylok stand-in reports none, so the service reads this cache.
+# Prism.config in the service's folder: the WSAT and maps servers, here the vendor services stand-in.
 write_service_files() {
   cat >"$1/Prism.config" <<XML
 <PrismConfig>
@@ -103,8 +101,4 @@ write_service_files() {
   <MAPS_Server>http://127.0.0.1:$VENDOR_PORT/</MAPS_Server>
 </PrismConfig>
 XML
-  curl -sf "http://127.0.0.1:$VENDOR_PORT/Services/GetStoreInfo.asmx" -H 'Content-Type: text/xml; charset=utf-8' -H 'SOAPAction: "http://tempuri.org/Get"' \
-    -d '<s:Envelope xmlns:s="http://schemas.xmlsoap.org/soap/envelope/"><s:Body><Get xmlns="http://tempuri.org/"><iKeylokNo>4711</iKeylokNo></Get></s:Body></s:Envelope>' |
-    sed 's/.*<GetResult>//; s/<\/GetResult>.*//; s/&lt;/</g; s/&gt;/>/g; s/&quot;/"/g; s/&apos;/'"'"'/g; s/&amp;/\&/g' |
-    sed "s|<StoreInfo |<StoreInfo WSATServer=\"http://127.0.0.1:$VENDOR_PORT/\" |" >"$1/WSATInfo.xml"
 }

@@ -15,6 +15,12 @@ for dir in "$ROOT/tests/Prism.Tests/bin/Debug/net48" "$ROOT/002_PrismService/bin
   write_service_files "$dir"
 done
 TESTBIN="$ROOT/tests/Prism.Tests/bin/Debug/net48"
+# The tests begin behind the Keylok check: the WSATInfo.xml cache, as the service writes it from
+# WSAT's answer for a store's dongle, goes into the tests' own folder only.
+curl -sf "http://127.0.0.1:$VENDOR_PORT/Services/GetStoreInfo.asmx" -H 'Content-Type: text/xml; charset=utf-8' -H 'SOAPAction: "http://tempuri.org/Get"' \
+  -d '<s:Envelope xmlns:s="http://schemas.xmlsoap.org/soap/envelope/"><s:Body><Get xmlns="http://tempuri.org/"><iKeylokNo>4711</iKeylokNo></Get></s:Body></s:Envelope>' |
+  sed 's/.*<GetResult>//; s/<\/GetResult>.*//; s/&lt;/</g; s/&gt;/>/g; s/&quot;/"/g; s/&apos;/'"'"'/g; s/&amp;/\&/g' |
+  sed "s|<StoreInfo |<StoreInfo WSATServer=\"http://127.0.0.1:$VENDOR_PORT/\" |" >"$TESTBIN/WSATInfo.xml"
 mkdir -p "$TESTBIN/backups"
 cp "$RUN/prism.db" "$TESTBIN/backups/Prism-ExportBackup-$(date +%Y%m%d).db"
 export BLOB_ADDRESS PRISM_ROOT="$ROOT"

@@ -19,7 +19,7 @@ namespace Prism.Tests
         }
 
         [Fact]
-        public void S1_StartBindsTheCertificateOpensBothEndpointsAndSigtermClosesThem()
+        public void S1_StartBindsTheCertificateOpensBothEndpointsStopsWeborderRequestsAtTheKeylokCheckAndSigtermClosesThem()
         {
             string stale = "ipport=0.0.0.0:8743 certhash=00112233 appid={C8D5E523-B3C5-4DCE-88CB-A3F92DFD7A98} \n";
             string thumbprint;
@@ -30,6 +30,7 @@ namespace Prism.Tests
                 Assert.True(Requests.WaitFor(ServiceRun.Answers, 30), service.Log);
                 var station = new ChannelFactory<IStationServices>(new BasicHttpBinding(), "http://localhost:8780/PrismService/StationServices.wsdl");
                 Assert.StartsWith("<Status ServerTime=", station.CreateChannel().StationRequest("POS1", "<GetStatus/>"));
+                Assert.Contains("Message=\"Keylok not found, no cached WSATInfo data available\"", station.CreateChannel().StationRequest("POS1", "<WeborderStoreServices><GetStoreInfo/></WeborderStoreServices>"));
                 var remote = new ChannelFactory<IRemoteServices>(new BasicHttpBinding(), "http://localhost:8780/PrismService/RemoteServices.wsdl");
                 Assert.StartsWith("<GetOrderNo OrderNo=", remote.CreateChannel().RemoteRequest("<GetOrderNo/>"));
                 Assert.StartsWith("ipport=0.0.0.0:8743 certhash=" + thumbprint + " ", File.ReadAllText(Path.Combine(service.Folder, "netsh-sslcert.txt")));
