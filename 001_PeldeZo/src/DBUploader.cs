@@ -39,8 +39,9 @@ namespace PeldeZo
 			dbContext = new DBContext(dbSettings);
 			connection = dbContext.DAL.ConnectDB();
 			// The LINQ context opens its own connection from the DAL connection's string instead
-			// of sharing that connection.
+			// of sharing that connection, so the DAL connection is closed once the string is taken.
 			linqContext = new MenuMappingDataContext(connection.RawConn.ConnectionString);
+			connection.Dispose();
 		}
 
 		public string xml_path {
@@ -60,15 +61,15 @@ namespace PeldeZo
 			Dictionary<string,string> types = new Dictionary<string, string>();
 			var tables = linqContext.Mapping.GetTables();
 			double loop_idx = 1.0;
-			// The extra slot keeps the table loop below 100%. With 9 tables, length is 10 and
-			// progress runs 10, 20 ... 90.
+			// The table loop fills the first half of the bar, the upload the second. The extra slot
+			// keeps the loop below 50%: with 9 tables, length is 10 and progress runs 5, 10 ... 45.
 			double length = tables.Count() + 1.0;
 			using (StreamWriter outputFile = new StreamWriter(tempPath,true))
 			{
 				outputFile.WriteLine("<MENU>");
 			}
 			foreach (var table in tables) {
-				int progress = (Convert.ToInt32(loop_idx/length * 100.0));
+				int progress = (Convert.ToInt32(loop_idx/length * 50.0));
 				updateProgressMethod(progress, null);
 				var menuValues = linqContext.GetTable(table.RowType.Type);
 				var values = ((IQueryable)menuValues).Cast<Object>().Select(itm => itm);

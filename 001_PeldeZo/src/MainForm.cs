@@ -47,6 +47,12 @@ namespace PeldeZo
 
         private void MenuWorker_RunWorkerCompleted(Object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            // A failed dump or upload is shown and the window stays open.
+            if (e.Error != null)
+            {
+                ProgressLabel.Text = "Menu Upload Failed: " + e.Error.Message;
+                return;
+            }
             ProgressLabel.Text = "Done Uploading Menu";
             progressBar1.Value = 100;
             Application.Exit();

@@ -14,12 +14,14 @@ namespace Prism.Tests
     /// <summary>
     /// One run of the form as Main runs it, on a thread of its own (Mono's WinForms keeps to one UI
     /// thread a process): its labels once it has exited, and the clipboard after a double-click on
-    /// the UUID while it loads.
+    /// the UUID while it loads. Then, on the same thread, a run whose upload fails.
     /// </summary>
     public class FormRun
     {
         public readonly Dictionary<string, string> Labels = new Dictionary<string, string>();
         public string Clipboard;
+        public string FailedRunLabel;
+        public bool FailedRunStayedOpen;
 
         public FormRun()
         {
@@ -36,6 +38,20 @@ namespace Prism.Tests
                     Clipboard = System.Windows.Forms.Clipboard.GetText();
                 };
                 Application.Run(form);
+
+                // A second run whose upload cannot reach blob storage; the test closes it once the
+                // worker has finished.
+                PeldeZo.Properties.Settings.Default["menuBlobAddress"] = "http://127.0.0.1:1/devstoreaccount1";
+                var failing = new MainForm();
+                var worker = (System.ComponentModel.BackgroundWorker)typeof(MainForm).GetField("MenuWorker", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(failing);
+                worker.RunWorkerCompleted += (s, e) =>
+                {
+                    FailedRunLabel = failing.Controls.Find("ProgressLabel", true)[0].Text;
+                    FailedRunStayedOpen = !failing.IsDisposed;
+                    failing.Close();
+                };
+                Application.Run(failing);
+                PeldeZo.Properties.Settings.Default["menuBlobAddress"] = Environment.GetEnvironmentVariable("BLOB_ADDRESS");
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
@@ -69,7 +85,7 @@ namespace Prism.Tests
             Assert.Equal(new[] { "Small", "Medium", "Large" }, doc.SelectNodes("/MENU/PRICESIZES/PRICESIZE/cName").OfType<XmlNode>().Select(n => n.InnerText));
             Assert.Equal("true", doc.SelectSingleNode("/MENU/PRODCODES/PRODCODE[cCodeName='Pizza']/lPrimary").InnerText);
             Assert.Equal("12.4900", doc.SelectSingleNode("/MENU/PRICINGS/PRICING[iID=2]/nPrice").InnerText);
-            Assert.True(progress.Count > 40 && progress.Take(progress.Count - 3).SequenceEqual(progress.Take(progress.Count - 3).OrderBy(p => p)));
+            Assert.True(progress.Count > 40 && progress.SequenceEqual(progress.OrderBy(p => p)));
             Assert.Equal(100, progress.Last());
         }
 
@@ -80,6 +96,13 @@ namespace Prism.Tests
             CloudAppendBlob blob = new CloudBlobClient(new Uri(PeldeZo.Properties.Settings.Default.menuBlobAddress)).GetContainerReference("prism-menus").GetAppendBlobReference(PeldeZo.Util.getUUID() + ".xml");
             Assert.True(blob.Exists());
             Assert.Equal(File.ReadAllText(new DBUploader().xml_path), blob.DownloadText());
+        }
+
+        [Fact]
+        public void P2_AFailedUploadIsShownAndTheFormStaysOpen()
+        {
+            Assert.StartsWith("Menu Upload Failed: ", _run.FailedRunLabel);
+            Assert.True(_run.FailedRunStayedOpen);
         }
 
         [Fact]
