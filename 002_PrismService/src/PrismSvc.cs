@@ -92,7 +92,8 @@ namespace PrismService
             }
 
         /// <summary>
-        /// Runs on its own thread from OnStart. Any failure here is not reported back to the SCM.
+        /// Runs on its own thread from OnStart. A failure here is logged and stops the service; it is
+        /// not reported back to the SCM as a failed start.
         /// </summary>
         public void StartupThread()
             {
@@ -120,23 +121,34 @@ namespace PrismService
                 return;
                 }
 
-            PrismApp OA = PrismApp.Get();
-            // Empty callback, so progress messages from Start are discarded.
-            OA.Start(s => { });
+            try
+                {
+                PrismApp OA = PrismApp.Get();
+                // Empty callback, so progress messages from Start are discarded.
+                OA.Start(s => { });
 
-            // The certificate must be bound before the hosts start, so the HTTPS endpoint has a
-            // certificate when it opens.
-            SetupCertificate();
+                // The certificate must be bound before the hosts start, so the HTTPS endpoint has a
+                // certificate when it opens.
+                SetupCertificate();
 
-            _WatchForSignalsThread = new Thread(WatchForSignals);
-            _WatchForSignalsThread.Start();
+                _WatchForSignalsThread = new Thread(WatchForSignals);
+                _WatchForSignalsThread.Start();
 
-            _BackgroundProcessingThread = new Thread(BackgroundProcessingThread);
-            _BackgroundProcessingThread.Start();
+                _BackgroundProcessingThread = new Thread(BackgroundProcessingThread);
+                _BackgroundProcessingThread.Start();
             
-            //Get the services hosts started
-            _StationServicesHost.StartHost();
-            _RemoveServicesHost.StartHost();
+                //Get the services hosts started
+                _StationServicesHost.StartHost();
+                _RemoveServicesHost.StartHost();
+                }
+            catch (Exception ex)
+                {
+                // A failed start is logged and the service stops itself, as it does without its
+                // registry information.
+                LogToEventLog("Error starting PrismService: {0}", ex.ToString());
+                Stop();
+                return;
+                }
 
             Logging.Log.Info("</StartupThread>");
             }
@@ -153,67 +165,76 @@ namespace PrismService
             // slow polling while stations are still pending.
             while (!_shutdownEvent.WaitOne(200))
                 {
-                //This method gets called every 200ish ms, and it checks for shutdown and lockout requests
-                if (stationController.ShutdownSignalled)
+                try
                     {
-                    bool allStationsDone = true;
-                    bool skippedVpsm = false;
-                    foreach (StationStatusEntry status in stationController.GetNonServiceStationStatuses())
+                    //This method gets called every 200ish ms, and it checks for shutdown and lockout requests
+                    if (stationController.ShutdownSignalled)
                         {
-                        //One station running vpsm.exe doesn't have to be waited for
-                        if (!skippedVpsm && status.Application.Contains("vpsm.exe", StringComparison.InvariantCultureIgnoreCase))
-                            skippedVpsm = true;
+                        bool allStationsDone = true;
+                        bool skippedVpsm = false;
+                        foreach (StationStatusEntry status in stationController.GetNonServiceStationStatuses())
+                            {
+                            //One station running vpsm.exe doesn't have to be waited for
+                            if (!skippedVpsm && status.Application.Contains("vpsm.exe", StringComparison.InvariantCultureIgnoreCase))
+                                skippedVpsm = true;
+                            else
+                                {
+                                Logging.Log.DebugFormat("Waiting for station {0} running {1}(busy with '{2}') to shutdown", status.Station, status.Application, status.CurrentActivity);
+                                allStationsDone = false;
+                                }
+                            }
+
+                        if (!allStationsDone)
+                            Thread.Sleep(500);
                         else
                             {
-                            Logging.Log.DebugFormat("Waiting for station {0} running {1}(busy with '{2}') to shutdown", status.Station, status.Application, status.CurrentActivity);
-                            allStationsDone = false;
-                            }
-                        }
-
-                    if (!allStationsDone)
-                        Thread.Sleep(500);
-                    else
-                        {
-                        Logging.Log.DebugFormat("Shutdown signalled-- stopping service");
-                        // Stop runs on a new thread because OnStop joins this thread, and calling
-                        // it here would make the thread wait on itself.
-                        new Thread(Stop).Start();
+                            Logging.Log.DebugFormat("Shutdown signalled-- stopping service");
+                            // Stop runs on a new thread because OnStop joins this thread, and calling
+                            // it here would make the thread wait on itself.
+                            new Thread(Stop).Start();
                     
-                        //Breaking out of the watch thread so we're sure we don't handle any more signals after we start the shutdown sequence
-                        break;
-                        }
-                    }
-                
-                if (stationController.LockoutSignalled)
-                    {
-                    bool allStationsLockedOut = true;
-                    bool skippedVpsm = false;
-                    // Already locked-out stations are filtered out first, so an empty result means
-                    // every station is locked out.
-                    foreach (StationStatusEntry status in stationController.GetNonServiceStationStatuses().Where(entry => !entry.LockedOut))
-                        {
-                        if (!skippedVpsm && status.Application.Contains("vpsm.exe", StringComparison.InvariantCultureIgnoreCase))
-                            skippedVpsm = true;
-                        else
-                            {
-                            Logging.Log.DebugFormat("Waiting for station {0} running {1}(busy with '{2}') to lock out", status.Station, status.Application, status.CurrentActivity);
-                            allStationsLockedOut = false;
+                            //Breaking out of the watch thread so we're sure we don't handle any more signals after we start the shutdown sequence
+                            break;
                             }
                         }
-
-                    if (!allStationsLockedOut)
-                        Thread.Sleep(500);
-                    else if (!stationController.LockoutConfirmed)
+                
+                    if (stationController.LockoutSignalled)
                         {
-                        Logging.Log.DebugFormat("Lockout signalled");
-                        stationController.LockoutConfirmed = true;
+                        bool allStationsLockedOut = true;
+                        bool skippedVpsm = false;
+                        // Already locked-out stations are filtered out first, so an empty result means
+                        // every station is locked out.
+                        foreach (StationStatusEntry status in stationController.GetNonServiceStationStatuses().Where(entry => !entry.LockedOut))
+                            {
+                            if (!skippedVpsm && status.Application.Contains("vpsm.exe", StringComparison.InvariantCultureIgnoreCase))
+                                skippedVpsm = true;
+                            else
+                                {
+                                Logging.Log.DebugFormat("Waiting for station {0} running {1}(busy with '{2}') to lock out", status.Station, status.Application, status.CurrentActivity);
+                                allStationsLockedOut = false;
+                                }
+                            }
+
+                        if (!allStationsLockedOut)
+                            Thread.Sleep(500);
+                        else if (!stationController.LockoutConfirmed)
+                            {
+                            Logging.Log.DebugFormat("Lockout signalled");
+                            stationController.LockoutConfirmed = true;
+                            }
+                        }
+                    else if (stationController.LockoutConfirmed)
+                        {
+                        Settings.ClearCache();
+                        Logging.Log.DebugFormat("Lockout cleared");
+                        stationController.LockoutConfirmed = false;
                         }
                     }
-                else if (stationController.LockoutConfirmed)
+                catch (Exception ex)
                     {
-                    Settings.ClearCache();
-                    Logging.Log.DebugFormat("Lockout cleared");
-                    stationController.LockoutConfirmed = false;
+                    // A failed pass, such as one made while the database is unavailable, is logged and the
+                    // next pass tries again, so the thread and the service keep running.
+                    Logging.Log.Error("Error watching for signals", ex);
                     }
                 }
             }
@@ -233,14 +254,22 @@ namespace PrismService
 
             while (!_shutdownEvent.WaitOne(200))
                 {
-                if (!stationController.LockoutSignalled)                    //We don't want to do any background processing while in lockout. Otherwise we may try to "close" orders, before Vision gets the chance to
+                try
                     {
-                    //We only want to perform background processes when we're not in "lockout". This allows us to perform database maintence safely.
-                    foreach (BackgroundProcess bg in backgroundProcesses)
+                    if (!stationController.LockoutSignalled)                    //We don't want to do any background processing while in lockout. Otherwise we may try to "close" orders, before Vision gets the chance to
                         {
-                        // An exception here is not caught and would end the background thread.
-                        bg.CheckAndProcess();
+                        //We only want to perform background processes when we're not in "lockout". This allows us to perform database maintence safely.
+                        foreach (BackgroundProcess bg in backgroundProcesses)
+                            {
+                            bg.CheckAndProcess();
+                            }
                         }
+                    }
+                catch (Exception ex)
+                    {
+                    // A failed pass, such as one made while the database is unavailable, is logged and the
+                    // next pass tries again, so the thread and the service keep running.
+                    Logging.Log.Error("Error in background processing", ex);
                     }
                 }
             }
@@ -272,7 +301,9 @@ namespace PrismService
             Logging.Log.Info("<SetupCertificate>");
 
             //Load the embedded certificate
-            byte[] bytes = Assembly.GetExecutingAssembly().GetManifestResourceStream("PrismService.cert.PrismService.pfx").ReadAllBytes();
+            byte[] bytes;
+            using (Stream certStream = Assembly.GetExecutingAssembly().GetManifestResourceStream("PrismService.cert.PrismService.pfx"))
+                bytes = certStream.ReadAllBytes();
 
             // MachineKeySet with PersistKeySet keeps the private key in the machine store, so
             // HTTP.sys, running outside this process, can use it after the object is gone.
@@ -314,6 +345,7 @@ namespace PrismService
             process.StartInfo.Arguments = args[0];
             process.Start();
             process.WaitForExit();
+            process.Dispose();
 
             Logging.Log.Info("</SetupCertificate>");
         }

@@ -264,7 +264,7 @@ namespace PrismService
 						StringBuilder txt = new StringBuilder();
 						txt.AppendLine( "***GIFT DECLINED***" );
 						txt.AppendLine( string.Format( "Order: {0}", orderNo ) );
-						txt.AppendLine( string.Format( "Card: {0}", cardNumber ) );
+						txt.AppendLine( string.Format( "Card: {0}", Regex.Replace( cardNumber, @".(?=.{4})", "*" ) ) );
 						txt.AppendLine( string.Format( "Amount: {0:c}", amount ) );
 						txt.AppendLine( string.Format( "Error: {0}", ccGuiLess.cError ) );
 						EventLogger.XMLLogEvent( "Gift Declined", txt.ToString() );
@@ -696,6 +696,8 @@ namespace PrismService
 
 		#region weborder_extract processing
 
+		// One upload at a time, since every upload works in the same export folder.
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		private static string Process_UploadWebMenu(XmlDocument pInputDoc, XmlElement pTopElement)
 		{
 			var wsatStoreInfo = WSATStoreInfo.Get();
@@ -721,25 +723,31 @@ namespace PrismService
 
 			//Now create zip file of the whole directory we created
 			FastZip fzip = new FastZip();
-			String zipPath = Path.GetTempFileName() + ".zip";
+			String tempPath = Path.GetTempFileName();
+			String zipPath = tempPath + ".zip";
 			fzip.CreateZip(zipPath, workPath, false, null);
 			Directory.Delete(workPath, true);
 
 			string weborderExtractsGuid;
-			using (var upload = new ExtendedWebClient())
-            {
-				var uploadToUrl = string.Format( "{0}api/upload/file", uploadTo );
-				var response = upload.UploadFile( uploadToUrl, zipPath );
-                
-                //Deserialize the response to retrieve the guid
-                weborderExtractsGuid = JsonConvert.DeserializeObject<string>(Encoding.UTF8.GetString(response));
-                
-				Log.InfoFormat("Uploaded web menu, GUID: {0}", weborderExtractsGuid);
-            }
+			try
+			{
+				using (var upload = new ExtendedWebClient())
+				{
+					var uploadToUrl = string.Format( "{0}api/upload/file", uploadTo );
+					var response = upload.UploadFile( uploadToUrl, zipPath );
 
+					//Deserialize the response to retrieve the guid
+					weborderExtractsGuid = JsonConvert.DeserializeObject<string>(Encoding.UTF8.GetString(response));
 
-            //Cleanup the export file in prism directory
-            File.Delete(zipPath);
+					Log.InfoFormat("Uploaded web menu, GUID: {0}", weborderExtractsGuid);
+				}
+			}
+			finally
+			{
+				//Cleanup the export file in prism directory, whether or not the upload succeeded
+				File.Delete(zipPath);
+				File.Delete(tempPath);
+			}
 
 
 			var doc = new XmlDocument();

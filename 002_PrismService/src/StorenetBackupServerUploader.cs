@@ -130,7 +130,8 @@ namespace PrismService
         //Zip upload dir
         FastZip fz = new FastZip();
 
-        string zipFile = Path.GetTempFileName() + ".zip";
+        string tempFile = Path.GetTempFileName();
+        string zipFile = tempFile + ".zip";
         fz.CreateZip(zipFile, uploadDir, false, null);
 
         //Delete upload directory
@@ -138,16 +139,23 @@ namespace PrismService
 
         //Upload the zip file
         string fileGuid;
-        using (ExtendedWebClient wc = new ExtendedWebClient())
+        try
         {
-          string uploadUrl = string.Format("http://{0}/StorenetBackupServer/api/upload/file", StorenetServer);
-          byte[] b = wc.UploadFile(uploadUrl, zipFile);
+          using (ExtendedWebClient wc = new ExtendedWebClient())
+          {
+            string uploadUrl = string.Format("http://{0}/StorenetBackupServer/api/upload/file", StorenetServer);
+            byte[] b = wc.UploadFile(uploadUrl, zipFile);
 
-          fileGuid = JsonConvert.DeserializeObject<string>(Encoding.UTF8.GetString(b));
+            fileGuid = JsonConvert.DeserializeObject<string>(Encoding.UTF8.GetString(b));
 
-          Log.InfoFormat("Uploaded storenet backup, GUID: {0}", fileGuid);
+            Log.InfoFormat("Uploaded storenet backup, GUID: {0}", fileGuid);
+          }
         }
-        File.Delete(zipFile);
+        finally
+        {
+          File.Delete(zipFile);
+          File.Delete(tempFile);
+        }
 
         //Tell the storenet server to process the uploaded file
         string storenetApiUrl = string.Format("http://{0}/StorenetBackupServer/api/Storenet/", StorenetServer);

@@ -99,6 +99,7 @@ namespace PrismService
             if (StorenetUploaderStatus.WaitingToRetry == Status)
             {
                 AbortUploadThread();
+                _UploadThread.Join();
                 Status = StorenetUploaderStatus.Idle;
             }
             // Any status other than Idle means an attempt is under way, so no second thread is
@@ -150,8 +151,9 @@ namespace PrismService
                         // Zip everything up
                         FastZip archiver = new FastZip();
                         // GetTempFileName creates an empty temp file; the zip is written to a
-                        // separate path with ".zip" appended.
-                        string zipFilePath = Path.GetTempFileName() + ".zip";
+                        // separate path with ".zip" appended. Both are deleted once the upload ends.
+                        string tempFilePath = Path.GetTempFileName();
+                        string zipFilePath = tempFilePath + ".zip";
                         // Recursion is off, so only files directly in the export folder are
                         // zipped.
                         archiver.CreateZip(zipFilePath, exportDir, false, null); ;
@@ -163,16 +165,23 @@ namespace PrismService
 
                         string guid;
                         byte[] responseBytes;
-                        using (ExtendedWebClient wc = new ExtendedWebClient())
+                        try
                         {
-                            string url = String.Format("http://{0}/api/upload/file", StorenetServer);
-                            responseBytes = wc.UploadFile(url, zipFilePath);
-                            // The upload response is a JSON string holding the GUID that
-                            // ProcessUpload needs.
-                            guid = JsonConvert.DeserializeObject<string>(Encoding.UTF8.GetString(responseBytes));
-                            Log.InfoFormat("Uploaded storenet backup, GUID: {0}", guid);
+                            using (ExtendedWebClient wc = new ExtendedWebClient())
+                            {
+                                string url = String.Format("http://{0}/api/upload/file", StorenetServer);
+                                responseBytes = wc.UploadFile(url, zipFilePath);
+                                // The upload response is a JSON string holding the GUID that
+                                // ProcessUpload needs.
+                                guid = JsonConvert.DeserializeObject<string>(Encoding.UTF8.GetString(responseBytes));
+                                Log.InfoFormat("Uploaded storenet backup, GUID: {0}", guid);
+                            }
                         }
-                        File.Delete(zipFilePath);
+                        finally
+                        {
+                            File.Delete(zipFilePath);
+                            File.Delete(tempFilePath);
+                        }
 
                         Status = StorenetUploaderStatus.ServerProcessing;
 

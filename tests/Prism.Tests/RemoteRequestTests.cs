@@ -44,10 +44,10 @@ namespace Prism.Tests
         public void R3_GiftBalanceAndRedeemAreDeclinedAndTheDeclineIsLogged()
         {
             Assert.Contains("Gift BALANCE declined", Rr("<Gift Operation=\"BALANCE\"><CardNumber PIN=\"1234\">6001</CardNumber></Gift>").GetAttribute("Message"));
-            XmlElement redeem = Rr("<Gift Operation=\"REDEEM\" OrderNo=\"1000\"><CardNumber PIN=\"1234\">6001</CardNumber><Amount>5.00</Amount></Gift>");
+            XmlElement redeem = Rr("<Gift Operation=\"REDEEM\" OrderNo=\"1000\"><CardNumber PIN=\"1234\">6277220123456001</CardNumber><Amount>5.00</Amount></Gift>");
             Assert.Equal("false", redeem.GetAttribute("Approved"));
             Assert.Contains("Gift REDEEM declined", redeem.SelectSingleNode("Error").InnerText);
-            Assert.Contains("Card: 6001", LastEvent("Gift Declined"));
+            Assert.Contains("Card: ************6001\n", LastEvent("Gift Declined").Replace("\r", ""));
             Assert.Equal("Amount is required", Rr("<Gift Operation=\"REDEEM\"><CardNumber>6001</CardNumber></Gift>").GetAttribute("Message"));
             Assert.Equal("CardNumber is required", Rr("<Gift Operation=\"BALANCE\"/>").GetAttribute("Message"));
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.ServiceModel;
 using Microsoft.Win32;
@@ -124,6 +125,53 @@ namespace Prism.Tests
             finally
             {
                 Db.Exec("DELETE FROM SIGNALS WHERE cSignal IN ('LOCKOUT', 'LOCKOUT_CONFIRMED')");
+            }
+        }
+
+        [Fact]
+        public void S4_AfterADatabaseOutageTheSignalWatchAndTheBackgroundJobsCarryOn()
+        {
+            string dir = Path.Combine(ServiceRun.Root, "run", "test-outage-db");
+            if (Directory.Exists(dir))
+                Directory.Delete(dir, true);
+            Directory.CreateDirectory(dir);
+            Func<Process> startDb = () => Process.Start(new ProcessStartInfo("mono", string.Format("{0}/stubs/SqlServer/bin/Debug/net48/SqlServerStub.exe 14331 {1}/prism.db {0}/002_PrismService/Prism/Data/prism.sql", ServiceRun.Root, dir)) { UseShellExecute = false, RedirectStandardOutput = true });
+            Func<bool> dbAnswers = () => { try { Db.Scalar("SELECT 1"); return true; } catch (System.Data.SqlClient.SqlException) { return false; } };
+            string connectionString = Db.ConnectionString, server;
+            Process sql = startDb();
+            using (RegistryKey key = Registry.LocalMachine.OpenSubKey(Key, true))
+            {
+                server = (string)key.GetValue("Server");
+                key.SetValue("Server", "127.0.0.1,14331");
+            }
+            Db.ConnectionString = connectionString.Replace("14330", "14331");
+            try
+            {
+                Assert.True(Requests.WaitFor(dbAnswers, 30));
+                Db.Exec("UPDATE SETTINGS SET cValue='1' WHERE cName='WSAT_PING_FREQUENCY'");
+                using (var service = new ServiceRun("outage"))
+                {
+                    Assert.True(Requests.WaitFor(ServiceRun.Answers, 30), service.Log);
+                    sql.Kill();
+                    sql.WaitForExit();
+                    Assert.True(Requests.WaitFor(() => service.Log.Contains("Error in background processing") && service.Log.Contains("Error watching for signals"), 40), service.Log);
+                    sql = startDb();
+                    Assert.True(Requests.WaitFor(dbAnswers, 30));
+                    Db.Exec("DELETE FROM SIGNALS WHERE cSignal='INTERNET_STATUS'");
+                    Db.Exec("INSERT INTO SIGNALS (cSignal, cValue) VALUES ('LOCKOUT', 'After the outage')");
+                    Assert.True(Requests.WaitFor(() => null != Signal("LOCKOUT_CONFIRMED"), 10), service.Log);
+                    Db.Exec("DELETE FROM SIGNALS WHERE cSignal='LOCKOUT'");
+                    Assert.True(Requests.WaitFor(() => null != Signal("INTERNET_STATUS"), 10), service.Log);
+                    Assert.True(ServiceRun.Answers());
+                }
+            }
+            finally
+            {
+                Db.ConnectionString = connectionString;
+                using (RegistryKey key = Registry.LocalMachine.OpenSubKey(Key, true))
+                    key.SetValue("Server", server);
+                if (!sql.HasExited)
+                    sql.Kill();
             }
         }
 

@@ -17,7 +17,7 @@ namespace Prism.Tests
     /// <summary>Direct access to the prism database the SQL Server stand-in serves, for arranging and checking.</summary>
     static class Db
     {
-        const string ConnectionString = "Data Source=127.0.0.1,14330;Initial Catalog=prism;User ID=sa;Password=prism";
+        public static string ConnectionString = "Data Source=127.0.0.1,14330;Initial Catalog=prism;User ID=sa;Password=prism";
 
         static SqlCommand Command(SqlConnection conn, string sql, object[] args)
         {

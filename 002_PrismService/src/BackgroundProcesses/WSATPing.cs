@@ -84,6 +84,7 @@ namespace PrismService.BackgroundProcesses
         if (ConnectedStatus.Success == LastStatus) break;
 
       }
+      p.Dispose();
 
       WriteStatusSignalXML();
 
