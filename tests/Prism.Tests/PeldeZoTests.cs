@@ -71,7 +71,7 @@ namespace Prism.Tests
         }
 
         [Fact]
-        public void P1_DumpWritesEveryMappedTableWithItsRowsAndMovesTheProgress()
+        public void DumpWritesEveryMappedTableWithItsRowsAndMovesTheProgress()
         {
             var progress = new List<int>();
             var uploader = new DBUploader();
@@ -90,7 +90,7 @@ namespace Prism.Tests
         }
 
         [Fact]
-        public void P2_TheFormUploadsTheMenuAsUuidXmlAndExits()
+        public void TheFormUploadsTheMenuAsUuidXmlAndExits()
         {
             Assert.Equal("Done Uploading Menu", _run.Labels["ProgressLabel"]);
             CloudAppendBlob blob = new CloudBlobClient(new Uri(PeldeZo.Properties.Settings.Default.menuBlobAddress)).GetContainerReference("prism-menus").GetAppendBlobReference(PeldeZo.Util.getUUID() + ".xml");
@@ -99,14 +99,14 @@ namespace Prism.Tests
         }
 
         [Fact]
-        public void P2_AFailedUploadIsShownAndTheFormStaysOpen()
+        public void AFailedUploadIsShownAndTheFormStaysOpen()
         {
             Assert.StartsWith("Menu Upload Failed: ", _run.FailedRunLabel);
             Assert.True(_run.FailedRunStayedOpen);
         }
 
         [Fact]
-        public void P3_UuidIsShownTheSameOnEveryRunAndDoubleClickCopiesIt()
+        public void UuidIsShownTheSameOnEveryRunAndDoubleClickCopiesIt()
         {
             string file = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "PeldeZo", "location.uuid");
             Guid uuid;

@@ -25,14 +25,14 @@ namespace Prism.Tests
         }
 
         [Fact]
-        public void R1_GetOrderNoComesFromTheStationEndpoint()
+        public void GetOrderNoComesFromTheStationEndpoint()
         {
             int first = int.Parse(Rr("<GetOrderNo/>").GetAttribute("OrderNo"));
             Assert.Equal(first + 1, int.Parse(Rr("<GetOrderNo/>").GetAttribute("OrderNo")));
         }
 
         [Fact]
-        public void R2_LogEventWritesTheEventAndNeedsEventAndDetails()
+        public void LogEventWritesTheEventAndNeedsEventAndDetails()
         {
             Assert.Equal("true", Rr("<LogEvent><Event>Driver App</Event><Details>Run 7 left</Details></LogEvent>").GetAttribute("Logged"));
             Assert.Equal("Run 7 left", LastEvent("Driver App"));
@@ -41,7 +41,7 @@ namespace Prism.Tests
         }
 
         [Fact]
-        public void R3_GiftBalanceAndRedeemAreDeclinedAndTheDeclineIsLogged()
+        public void GiftBalanceAndRedeemAreDeclinedAndTheDeclineIsLogged()
         {
             Assert.Contains("Gift BALANCE declined", Rr("<Gift Operation=\"BALANCE\"><CardNumber PIN=\"1234\">6001</CardNumber></Gift>").GetAttribute("Message"));
             XmlElement redeem = Rr("<Gift Operation=\"REDEEM\" OrderNo=\"1000\"><CardNumber PIN=\"1234\">6277220123456001</CardNumber><Amount>5.00</Amount></Gift>");
@@ -53,7 +53,7 @@ namespace Prism.Tests
         }
 
         [Fact]
-        public void R4_CreditIsDeclinedAndLoggedAndNeedsCardExpiryAndAmount()
+        public void CreditIsDeclinedAndLoggedAndNeedsCardExpiryAndAmount()
         {
             XmlElement credit = Rr("<Credit OrderNo=\"1000\"><CardNumber>4111111111111111</CardNumber><ExpDate>1229</ExpDate><Amount>13.59</Amount></Credit>");
             Assert.Equal("false", credit.GetAttribute("Approved"));
@@ -65,7 +65,7 @@ namespace Prism.Tests
         }
 
         [Fact]
-        public void R5_PaywareDeleteContractIsDeclined()
+        public void PaywareDeleteContractIsDeclined()
         {
             XmlElement reply = Rr("<PaywareDeleteContract CustomerID=\"C1\" ContractID=\"K1\"/>");
             Assert.Equal("K1", reply.GetAttribute("ContractID"));
@@ -73,14 +73,14 @@ namespace Prism.Tests
         }
 
         [Fact]
-        public void R6_CreditAddTipIsDeclinedAndLogged()
+        public void CreditAddTipIsDeclinedAndLogged()
         {
             Assert.Equal("false", Rr("<CreditAddTip TroutD=\"31\" TipAmount=\"2.00\"/>").GetAttribute("Approved"));
             Assert.Contains("TroutD: 31", LastEvent("Credit Card Add Tip Declined"));
         }
 
         [Fact]
-        public void R7_CreditVoidIsDeclinedAndLogged()
+        public void CreditVoidIsDeclinedAndLogged()
         {
             Assert.Equal("false", Rr("<CreditVoid TroutD=\"32\"/>").GetAttribute("Approved"));
             Assert.Contains("TroutD: 32", LastEvent("Credit Card Void Declined"));
@@ -107,7 +107,7 @@ namespace Prism.Tests
         }
 
         [Fact]
-        public void R9_CreateSavesPrintsAndNumbersTheOrder()
+        public void CreateSavesPrintsAndNumbersTheOrder()
         {
             using (var log = new LogCapture())
             {
@@ -120,7 +120,7 @@ namespace Prism.Tests
         }
 
         [Fact]
-        public void R10_UpdateCancelsACheckAndReprints()
+        public void UpdateCancelsACheckAndReprints()
         {
             int orderNo = NewOrder("");
             XmlElement updated = Rr("<Order Operation=\"update\" OrderNo=\"" + orderNo + "\"><Check CheckNo=\"1\" Cancelled=\"true\"/></Order>");
@@ -130,7 +130,7 @@ namespace Prism.Tests
         }
 
         [Fact]
-        public void R11_RetrieveRefusesCancelledAndBadOrders()
+        public void RetrieveRefusesCancelledAndBadOrders()
         {
             Assert.Equal("Ann Lee", Rr("<Order Operation=\"retrieve\" OrderNo=\"1000\"/>").SelectSingleNode("Check/@Customer").Value);
             Assert.Contains("Cancelled Order", Rr("<Order Operation=\"retrieve\" OrderNo=\"" + NewOrder("Cancelled=\"true\"") + "\"/>").GetAttribute("Error"));
@@ -139,7 +139,7 @@ namespace Prism.Tests
         }
 
         [Fact]
-        public void R12_GetDriverRunGivesTheRunWithItsOrdersForAValidDriver()
+        public void GetDriverRunGivesTheRunWithItsOrdersForAValidDriver()
         {
             XmlElement run = Rr("<GetDriverRun DriverNo=\"7\"/>");
             Assert.Equal("true", run.GetAttribute("Active"));
@@ -151,7 +151,7 @@ namespace Prism.Tests
         }
 
         [Fact]
-        public void R13_TheSixAreaListsComeFromTheirTables()
+        public void TheSixAreaListsComeFromTheirTables()
         {
             Assert.Equal("Delivery area", Rr("<AreaTypeGet/>").SelectSingleNode("AreaType[@cCode='A']/@cName").Value);
             Assert.Equal("Ann Lee", Rr("<PhoneListGet/>").SelectSingleNode("Phone[@cPhone='217-555-0100']/@cName").Value);
@@ -162,7 +162,7 @@ namespace Prism.Tests
         }
 
         [Fact]
-        public void R14_UploadWebMenuUploadsTheExportAndWeborderAcceptsItsGuid()
+        public void UploadWebMenuUploadsTheExportAndWeborderAcceptsItsGuid()
         {
             XmlElement reply = Rr("<UploadWebMenu/>");
             Assert.Equal("true", reply.GetAttribute("Success"));
@@ -171,13 +171,13 @@ namespace Prism.Tests
         }
 
         [Fact]
-        public void R15_WeborderStoreServiceHandsTheInnerXmlToProcessXml()
+        public void WeborderStoreServiceHandsTheInnerXmlToProcessXml()
         {
             Assert.Equal("100 Main St, Springfield, IL", Rr("<WeborderStoreService><GetStoreInfo/></WeborderStoreService>").GetAttribute("Address"));
         }
 
         [Fact]
-        public void R16_UpdateIPWithoutADongleIsNotApplied()
+        public void UpdateIPWithoutADongleIsNotApplied()
         {
             Assert.Equal("<NA />", Rr("<UpdateIP/>").OuterXml);
         }
@@ -186,13 +186,13 @@ namespace Prism.Tests
         [InlineData("StartStorenetUpload")]
         [InlineData("StartStorenetBackupServerUpload")]
         [InlineData("UpdateAccessPeriod")]
-        public void R17_R18_R19_StorenetRequestsStopAtTheKeylokCheck(string request)
+        public void StorenetRequestsStopAtTheKeylokCheck(string request)
         {
             Assert.Equal("Keylok is not connected or is malfunctioning(SerialNo==0)", Rr("<" + request + "/>").GetAttribute("Message"));
         }
 
         [Fact]
-        public void R20_KeyIndicatorsTotalTheDaysOrdersWithSixProdCodeSlots()
+        public void KeyIndicatorsTotalTheDaysOrdersWithSixProdCodeSlots()
         {
             XmlElement kpi = Rr("<StorenetKeyIndicators/>");
             Assert.Equal("2026-12-14T00:00:00", kpi.GetAttribute("Date"));
@@ -205,7 +205,7 @@ namespace Prism.Tests
         }
 
         [Fact]
-        public void R21_ShutdownAndLockoutRefuseRequestsButTheExemptOnes()
+        public void ShutdownAndLockoutRefuseRequestsButTheExemptOnes()
         {
             Assert.Equal("Unsupported request type, 'Bogus'", Rr("<Bogus/>").GetAttribute("Message"));
             try

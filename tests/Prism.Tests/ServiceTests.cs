@@ -20,7 +20,7 @@ namespace Prism.Tests
         }
 
         [Fact]
-        public void S1_StartBindsTheCertificateOpensBothEndpointsStopsWeborderRequestsAtTheKeylokCheckAndSigtermClosesThem()
+        public void StartBindsTheCertificateOpensBothEndpointsStopsWeborderRequestsAtTheKeylokCheckAndSigtermClosesThem()
         {
             string stale = "ipport=0.0.0.0:8743 certhash=00112233 appid={C8D5E523-B3C5-4DCE-88CB-A3F92DFD7A98} \n";
             string thumbprint;
@@ -44,7 +44,7 @@ namespace Prism.Tests
         }
 
         [Fact]
-        public void S1_WithoutItsRegistryValuesTheServiceLogsTheErrorAndStops()
+        public void WithoutItsRegistryValuesTheServiceLogsTheErrorAndStops()
         {
             string server;
             using (RegistryKey key = Registry.LocalMachine.OpenSubKey(Key, true))
@@ -70,7 +70,7 @@ namespace Prism.Tests
         }
 
         [Fact]
-        public void S2_LockoutIsConfirmedOnceStationsAreLockedOutAndShutdownWaitsForStations()
+        public void LockoutIsConfirmedOnceStationsAreLockedOutAndShutdownWaitsForStations()
         {
             Db.Exec("INSERT INTO STATIONSTATUS (cStation, cApplication, cActivity, lLockedOut, lService) VALUES ('POS9', 'prism.exe', 'Ringing', 0, 0)");
             Db.Exec("INSERT INTO STATIONSTATUS (cStation, cApplication, cActivity, lLockedOut, lService) VALUES ('POS8', 'VPSM.exe', 'Idle', 0, 0)");
@@ -104,7 +104,7 @@ namespace Prism.Tests
         }
 
         [Fact]
-        public void S3_BackgroundJobsPingAndPrintTimedOrdersButNotDuringLockout()
+        public void BackgroundJobsPingAndPrintTimedOrdersButNotDuringLockout()
         {
             Db.Exec("INSERT INTO SIGNALS (cSignal, cValue) VALUES ('LOCKOUT', 'Before start')");
             Db.Exec("INSERT INTO ORDERS (ORDER_NO, dDate, tOrdered, tWanted, lPrinted, lClosed, cXML) VALUES (880001, @p0, @p1, @p1, 0, 0, @p2)",
@@ -129,7 +129,7 @@ namespace Prism.Tests
         }
 
         [Fact]
-        public void S4_AfterADatabaseOutageTheSignalWatchAndTheBackgroundJobsCarryOn()
+        public void AfterADatabaseOutageTheSignalWatchAndTheBackgroundJobsCarryOn()
         {
             string dir = Path.Combine(ServiceRun.Root, "run", "test-outage-db");
             if (Directory.Exists(dir))
@@ -176,7 +176,7 @@ namespace Prism.Tests
         }
 
         [Fact]
-        public void R8_PreviewThroughTheEndpointReturnsTheOrderWithCapabilitiesAndSavesNothing()
+        public void PreviewThroughTheEndpointReturnsTheOrderWithCapabilitiesAndSavesNothing()
         {
             using (var service = new ServiceRun("preview"))
             {
@@ -195,7 +195,7 @@ namespace Prism.Tests
         }
 
         [Fact]
-        public void W1_WithoutADongleTheStoreInfoComesFromTheCache()
+        public void WithoutADongleTheStoreInfoComesFromTheCache()
         {
             WSATStoreInfo info = WSATStoreInfo.Get();
             info.RefreshFromWSAT();
@@ -205,7 +205,7 @@ namespace Prism.Tests
         }
 
         [Fact]
-        public void I1_TheInstallerRegistersTheServiceUnderTheNameItRunsAs()
+        public void TheInstallerRegistersTheServiceUnderTheNameItRunsAs()
         {
             using (var installer = new PrismSvcInstaller())
             using (var service = new PrismSvc())

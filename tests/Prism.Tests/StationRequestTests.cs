@@ -10,7 +10,7 @@ namespace Prism.Tests
     public class StationRequestTests
     {
         [Fact]
-        public void S4_GetStatusAnswersTheServerTime()
+        public void GetStatusAnswersTheServerTime()
         {
             XmlElement status = St("POS1", "<GetStatus/>");
             Assert.Equal("Status", status.Name);
@@ -18,7 +18,7 @@ namespace Prism.Tests
         }
 
         [Fact]
-        public void S5_GetOrderNumberCountsUpTheKeygenCounter()
+        public void GetOrderNumberCountsUpTheKeygenCounter()
         {
             int first = int.Parse(St("POS1", "<GetOrderNumber/>").InnerText);
             int second = int.Parse(St("POS1", "<GetOrderNumber/>").InnerText);
@@ -27,7 +27,7 @@ namespace Prism.Tests
         }
 
         [Fact]
-        public void S6_AnOrderLockBelongsToItsStationUntilItUnlocks()
+        public void AnOrderLockBelongsToItsStationUntilItUnlocks()
         {
             Assert.Equal("true", St("POS1", "<LockOrder OrderNo=\"7001\"/>").GetAttribute("Success"));
             XmlElement refused = St("POS2", "<LockOrder OrderNo=\"7001\"/>");
@@ -40,7 +40,7 @@ namespace Prism.Tests
         }
 
         [Fact]
-        public void S7_AnotherStationTakesOverAnEmployeeLockOnlyAfter15Minutes()
+        public void AnotherStationTakesOverAnEmployeeLockOnlyAfter15Minutes()
         {
             Assert.Equal("true", St("POS1", "<LockEmployee EmployeeNumber=\"42\"/>").GetAttribute("Success"));
             Db.Exec("UPDATE SEMAPHORE SET tLock=@p0 WHERE EMPLOYEE_NO=42", DateTime.Now.AddMinutes(-14));
@@ -54,7 +54,7 @@ namespace Prism.Tests
         }
 
         [Fact]
-        public void S8_PrismCardsIsDeclinedWithTheProcessorsError()
+        public void PrismCardsIsDeclinedWithTheProcessorsError()
         {
             XmlElement reply = St("POS1", "<PrismCards Operation=\"REDEEM\" CardNumber=\"6001\" Amount=\"5.00\"/>");
             Assert.Equal("false", reply.GetAttribute("Approved"));
@@ -62,7 +62,7 @@ namespace Prism.Tests
         }
 
         [Fact]
-        public void S9_PaywareIsDeclinedWithTheProcessorsError()
+        public void PaywareIsDeclinedWithTheProcessorsError()
         {
             XmlElement reply = St("POS1", "<PAYWARE><COMMAND>SALE</COMMAND><ACCT_NUM>4111111111111111</ACCT_NUM><TRANS_AMOUNT>5.00</TRANS_AMOUNT></PAYWARE>");
             Assert.Equal("DECLINED", reply.SelectSingleNode("RESULT").InnerText);
@@ -70,7 +70,7 @@ namespace Prism.Tests
         }
 
         [Fact]
-        public void S10_ValutecRequestIsAnsweredAsAValutecResponse()
+        public void ValutecRequestIsAnsweredAsAValutecResponse()
         {
             XmlElement reply = St("POS1", "<ValutecRequest><TransactionType>Sale</TransactionType><CardNumber>7001</CardNumber><Amount>5</Amount></ValutecRequest>");
             Assert.Equal("ValutecResponse", reply.Name);
@@ -79,7 +79,7 @@ namespace Prism.Tests
         }
 
         [Fact]
-        public void S11_PosRequestIsAnsweredAsAPosResponse()
+        public void PosRequestIsAnsweredAsAPosResponse()
         {
             XmlElement reply = St("POS1", "<PosRequest><TransactionType>CreditSale</TransactionType><CardNumber>4111</CardNumber><Amount>5</Amount></PosRequest>");
             Assert.Equal("PosResponse", reply.Name);
@@ -88,7 +88,7 @@ namespace Prism.Tests
         }
 
         [Fact]
-        public void S12_PaywareModemIsDeclined()
+        public void PaywareModemIsDeclined()
         {
             XmlElement reply = St("POS1", "<PAYWARE_MODEM><COMMAND>SALE</COMMAND><ACCT_NUM>4111</ACCT_NUM><TRANS_AMOUNT>5.00</TRANS_AMOUNT></PAYWARE_MODEM>");
             Assert.Equal("DECLINED", reply.SelectSingleNode("RESULT").InnerText);
@@ -96,7 +96,7 @@ namespace Prism.Tests
         }
 
         [Fact]
-        public void S13_WeborderStoreServicesAnswersForTheCachedStore()
+        public void WeborderStoreServicesAnswersForTheCachedStore()
         {
             XmlElement reply = St("POS1", "<WeborderStoreServices><GetStoreInfo/></WeborderStoreServices>");
             Assert.Equal("Prism Pizza Main Street", reply.GetAttribute("Name"));
@@ -104,7 +104,7 @@ namespace Prism.Tests
         }
 
         [Fact]
-        public void S14_GeocodeGivesCoordinatesForAKnownAddressAndAnErrorOtherwise()
+        public void GeocodeGivesCoordinatesForAKnownAddressAndAnErrorOtherwise()
         {
             XmlElement known = St("POS1", "<Geocode>2500 S 6th St, Springfield</Geocode>");
             Assert.Equal("OK", known.GetAttribute("Status"));
@@ -116,7 +116,7 @@ namespace Prism.Tests
         }
 
         [Fact]
-        public void S15_DrivingDirectionsHaveALegBetweenEachPairOfWaypoints()
+        public void DrivingDirectionsHaveALegBetweenEachPairOfWaypoints()
         {
             XmlElement reply = St("POS1", "<DrivingDirections><Waypoint>100 Main St, Springfield</Waypoint><Waypoint>2500 S 6th St</Waypoint><Waypoint>3100 Stevenson Dr</Waypoint></DrivingDirections>");
             var legs = reply.SelectNodes("Leg").OfType<XmlElement>().ToList();
@@ -127,7 +127,7 @@ namespace Prism.Tests
         }
 
         [Fact]
-        public void S16_GetDriverLocationsGivesEachDriversLatestPositionOfTheDay()
+        public void GetDriverLocationsGivesEachDriversLatestPositionOfTheDay()
         {
             XmlElement reply = St("POS1", "<GetDriverLocations/>");
             Assert.Equal("DriverLocations", reply.Name);
@@ -136,7 +136,7 @@ namespace Prism.Tests
         }
 
         [Fact]
-        public void S17_UnsupportedRequestsAndAConfirmedLockoutAreErrors()
+        public void UnsupportedRequestsAndAConfirmedLockoutAreErrors()
         {
             Assert.Equal("Unsupported request type, 'Bogus'", St("POS1", "<Bogus/>").GetAttribute("Message"));
             try
