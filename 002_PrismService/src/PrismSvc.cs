@@ -32,7 +32,7 @@ namespace PrismService
 
             InitializeComponent();
             _StationServicesHost = new StationServicesHost();
-            _RemoveServicesHost = new RemoteServicesHost();
+            _RemoteServicesHost = new RemoteServicesHost();
             }
 
         /// <summary>
@@ -70,18 +70,18 @@ namespace PrismService
 
             //Get the services hosts stopped
             _StationServicesHost.StopHost();
-            _RemoveServicesHost.StopHost();
+            _RemoteServicesHost.StopHost();
 
             // The threads are null when startup bailed out early. Each gets a short join and is
             // then aborted, so OnStop never blocks for long.
-            if (!(null == _WatchForSignalsThread))
+            if (null != _WatchForSignalsThread)
                 {
                 _WatchForSignalsThread.Join(100);
                 if (_WatchForSignalsThread.IsAlive)
                     _WatchForSignalsThread.Abort();
                 }
 
-            if (!(null == _BackgroundProcessingThread))
+            if (null != _BackgroundProcessingThread)
                 {
                 _BackgroundProcessingThread.Join(500);
                 if (_BackgroundProcessingThread.IsAlive)
@@ -123,9 +123,9 @@ namespace PrismService
 
             try
                 {
-                PrismApp OA = PrismApp.Get();
+                PrismApp prismApp = PrismApp.Get();
                 // Empty callback, so progress messages from Start are discarded.
-                OA.Start(s => { });
+                prismApp.Start(s => { });
 
                 // The certificate must be bound before the hosts start, so the HTTPS endpoint has a
                 // certificate when it opens.
@@ -139,7 +139,7 @@ namespace PrismService
             
                 //Get the services hosts started
                 _StationServicesHost.StartHost();
-                _RemoveServicesHost.StartHost();
+                _RemoteServicesHost.StartHost();
                 }
             catch (Exception ex)
                 {
@@ -326,23 +326,16 @@ namespace PrismService
             Process process = new Process();
             process.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
             process.StartInfo.FileName = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.System), "netsh.exe");
-            string arguments = @"http add sslcert ipport=0.0.0.0:{0} certhash={1} appid={2}";
-            string arguments2 = @"http delete sslcert ipport=0.0.0.0:{0}";
-            // Only two of the five slots are filled. Index 0 holds the add command and index 1 the
-            // delete.
-            string[] args = new string[5];
-
-            int n = 0;
-            args[n++] = string.Format(arguments, Settings.PrismServiceHTTPSPort, cert.Thumbprint, "{C8D5E523-B3C5-4DCE-88CB-A3F92DFD7A98}");
+            string addArguments = string.Format(@"http add sslcert ipport=0.0.0.0:{0} certhash={1} appid={2}", Settings.PrismServiceHTTPSPort, cert.Thumbprint, "{C8D5E523-B3C5-4DCE-88CB-A3F92DFD7A98}");
             // The delete clears a stale binding on the HTTPS port so the add does not fail as a
             // duplicate.
-            args[n++] = string.Format(arguments2, Settings.PrismServiceHTTPSPort);
+            string deleteArguments = string.Format(@"http delete sslcert ipport=0.0.0.0:{0}", Settings.PrismServiceHTTPSPort);
             // Delete runs before add. The exit codes of netsh are not checked, so a failed bind is
             // only noticed when the host is used.
-            process.StartInfo.Arguments = args[1];
+            process.StartInfo.Arguments = deleteArguments;
             process.Start();
             process.WaitForExit();
-            process.StartInfo.Arguments = args[0];
+            process.StartInfo.Arguments = addArguments;
             process.Start();
             process.WaitForExit();
             process.Dispose();
@@ -453,7 +446,7 @@ namespace PrismService
             }
 
         private StationServicesHost _StationServicesHost;
-        private RemoteServicesHost _RemoveServicesHost;
+        private RemoteServicesHost _RemoteServicesHost;
         private EventWaitHandle _shutdownEvent = new EventWaitHandle(false, EventResetMode.ManualReset);
         private Thread _WatchForSignalsThread = null;
         private Thread _BackgroundProcessingThread = null;

@@ -30,16 +30,16 @@ namespace PrismService
 
         private void InitializeComponent()
             {
-            this.PrismSvcServiceProcessInstaller1 = new System.ServiceProcess.ServiceProcessInstaller();
+            this.PrismSvcServiceProcessInstaller = new System.ServiceProcess.ServiceProcessInstaller();
             this.PrismSvcServiceInstaller = new System.ServiceProcess.ServiceInstaller();
             // 
-            // serviceProcessInstaller1
+            // PrismSvcServiceProcessInstaller
             // 
-            this.PrismSvcServiceProcessInstaller1.Account = System.ServiceProcess.ServiceAccount.LocalSystem;
-            this.PrismSvcServiceProcessInstaller1.Password = null;
-            this.PrismSvcServiceProcessInstaller1.Username = null;
+            this.PrismSvcServiceProcessInstaller.Account = System.ServiceProcess.ServiceAccount.LocalSystem;
+            this.PrismSvcServiceProcessInstaller.Password = null;
+            this.PrismSvcServiceProcessInstaller.Username = null;
             // 
-            // serviceInstaller1
+            // PrismSvcServiceInstaller
             // 
             this.PrismSvcServiceInstaller.Description = "This service is used for many things on the manager computer by the Prism POS syste" +
                 "m.";
@@ -50,12 +50,12 @@ namespace PrismService
             // PrismSvcInstaller
             // 
             this.Installers.AddRange(new System.Configuration.Install.Installer[] {
-            this.PrismSvcServiceProcessInstaller1,
+            this.PrismSvcServiceProcessInstaller,
             this.PrismSvcServiceInstaller});
 
             }
 
-        private ServiceProcessInstaller PrismSvcServiceProcessInstaller1;
+        private ServiceProcessInstaller PrismSvcServiceProcessInstaller;
         private ServiceInstaller PrismSvcServiceInstaller;
         private System.ComponentModel.IContainer components = null;
         }

@@ -87,9 +87,9 @@ namespace PrismService
             Log.DebugFormat("Uploading to {0}", StorenetServer);
 
             int serialNo = SerialNo;
-            string response = String.Format("http://{0}/api/Storenet/", StorenetServer);
+            string storenetApiUrl = String.Format("http://{0}/api/Storenet/", StorenetServer);
             int syncID = Prism.Biz.Settings.GetInt(Prism.Biz.Settings.categoryStoreNetAndEZSync.BACKUP_SYNC_ID, false);
-            string uploadNeededUrl = response + "NeedsUpload?" + string.Join("&", new[] { "SerialNo=" + serialNo, "SyncID=" + syncID });
+            string uploadNeededUrl = storenetApiUrl + "NeedsUpload?" + string.Join("&", new[] { "SerialNo=" + serialNo, "SyncID=" + syncID });
             // The server answers with a JSON boolean; false returns at once and starts no thread.
             var needsUpload = JsonConvert.DeserializeObject<bool>(uploadNeededUrl.GetStringFromURL());
             if (false == needsUpload) return "<Success Status=\"Upload not needed\"/>";
@@ -131,8 +131,8 @@ namespace PrismService
 
             try
             {
-                bool retryNoMore = true;
-                while (retryNoMore)
+                bool keepRetrying = true;
+                while (keepRetrying)
                     try
                     {
                         // Create the export directory
@@ -156,7 +156,7 @@ namespace PrismService
                         string zipFilePath = tempFilePath + ".zip";
                         // Recursion is off, so only files directly in the export folder are
                         // zipped.
-                        archiver.CreateZip(zipFilePath, exportDir, false, null); ;
+                        archiver.CreateZip(zipFilePath, exportDir, false, null);
 
                         // Clean up the export directory
                         Directory.Delete(exportDir, true);
@@ -186,12 +186,12 @@ namespace PrismService
                         Status = StorenetUploaderStatus.ServerProcessing;
 
                         //Build and post the process Web Request
-                        string url2 = String.Format("http://{0}/api/Storenet/", StorenetServer);
+                        string storenetApiUrl = String.Format("http://{0}/api/Storenet/", StorenetServer);
                         int syncID = Prism.Biz.Settings.GetInt(Prism.Biz.Settings.categoryStoreNetAndEZSync.BACKUP_SYNC_ID, false);
-                        string process = url2 + "ProcessUpload?" + string.Join("&", new[] { "SerialNo=" + SerialNo, "SyncID=" + syncID, "FileGUID=" + guid });
+                        string processUploadUrl = storenetApiUrl + "ProcessUpload?" + string.Join("&", new[] { "SerialNo=" + SerialNo, "SyncID=" + syncID, "FileGUID=" + guid });
                         // An empty reply means the server accepted the upload; any text is an
                         // error message, thrown so the retry path handles it.
-                        string response = JsonConvert.DeserializeObject<string>(process.PostStringToURL(""));
+                        string response = JsonConvert.DeserializeObject<string>(processUploadUrl.PostStringToURL(""));
                         if (!string.IsNullOrEmpty(response))
                             throw new Exception(response);
                         // The only exit on success; the finally block then sets Status back to
@@ -201,14 +201,14 @@ namespace PrismService
                     catch (Exception ex)
                     {
                         Log.ErrorFormat("Error uploading storenet backup: {0}", ex.ToString());
-                        if (true == retryNoMore)
+                        if (true == keepRetrying)
                         {
                             Status = StorenetUploaderStatus.WaitingToRetry;
                             // After five minutes the loop repackages the newest backup and tries
                             // again from the start.
                             System.Threading.Thread.Sleep(TimeSpan.FromMinutes(5));
                         }
-                        else retryNoMore = false;
+                        else keepRetrying = false;
                     }
             }
             finally
