@@ -359,8 +359,7 @@ namespace PrismService
 		private static string Process_PaywareDeleteContract( XmlDocument pInputDoc, XmlElement pTopElement )
 		{
 			var fakeServer = new CCServer_Payware( () => true );
-			var result = fakeServer.CancelContract( pTopElement.GetAttribute( "CustomerID" ), pTopElement.GetAttribute( "ContractID" ) );
-			return result;
+			return fakeServer.CancelContract( pTopElement.GetAttribute( "CustomerID" ), pTopElement.GetAttribute( "ContractID" ) );
 		}
 
 		//=================================================================================
@@ -753,8 +752,7 @@ namespace PrismService
 			var doc = new XmlDocument();
 			var extractWebMenuUpload = doc.CreateAndAddElement( "ExtractWebMenuUpload" );
 			extractWebMenuUpload.SetAttribute("GUID", weborderExtractsGuid);
-			var r = wsatStoreInfo.ProcessViaWeborderStoreServices(doc.OuterXml);
-            return r;
+			return wsatStoreInfo.ProcessViaWeborderStoreServices(doc.OuterXml);
 		}
 
         //=================================================================================
@@ -762,30 +760,25 @@ namespace PrismService
         private static string Process_WeborderStoreService(XmlDocument pInputDoc, XmlElement pTopElement)
         {
 			var wsatStoreInfo = WSATStoreInfo.Get();
-			var r = wsatStoreInfo.ProcessViaWeborderStoreServices(pTopElement.InnerXml);
-
-			return r;
+			return wsatStoreInfo.ProcessViaWeborderStoreServices(pTopElement.InnerXml);
         }
 
 		private static string Process_UpdateIP(XmlDocument pInputDoc, XmlElement pTopElement)
 		{
 			var wsatStoreInfo = WSATStoreInfo.Get();
-			var r = wsatStoreInfo.GetStoreInfoClient().UpdateIP(Keylok.Get().iSerialNo);
-			if (r)
+			if (wsatStoreInfo.GetStoreInfoClient().UpdateIP(Keylok.Get().iSerialNo))
 				return "<Success/>";
 			return "<NA/>";
 		}
 
 	    private static string Process_StartStorenetUpload( XmlDocument pInputDoc, XmlElement pTopElement )
 	    {
-		    var r = StorenetDataUploader.StartUpload();
-			return r;
+		    return StorenetDataUploader.StartUpload();
 	    }
 
 		private static string Process_StartStorenetBackupServerUpload( XmlDocument pInputDoc, XmlElement pTopElement )
 		{
-			var r = StorenetBackupServerUploader.StartUpload();
-			return r;
+			return StorenetBackupServerUploader.StartUpload();
 		}
 
 		private static string Process_UpdateAccessPeriod( XmlDocument pInputDoc, XmlElement pTopElement )

@@ -390,16 +390,16 @@ namespace PrismService
 
       CCServer_Valutec.ValutecResponse response = CCServer_Valutec.ProcessRequest(request);
 
-      return (response.SerializeToXML<CCServer_Valutec.ValutecResponse>());
+      return response.SerializeToXML<CCServer_Valutec.ValutecResponse>();
     }
 
     private static string Process_PorticoPosRequest(XmlDocument pInputDoc, string pStationName)
     {
-      PosRequest request = (PosRequest)pInputDoc.OuterXml.DeserializeFromXML<PosRequest>();
+      PosRequest request = pInputDoc.OuterXml.DeserializeFromXML<PosRequest>();
 
       PosResponse response = PorticoGateway.ProcessRequest(request);
 
-      return (response.SerializeToXML<PosResponse>());
+      return response.SerializeToXML<PosResponse>();
     }
 
     private static string Process_PaywareModem(XmlDocument pInputDoc, string pStationName)
