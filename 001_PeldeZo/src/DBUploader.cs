@@ -69,10 +69,10 @@ namespace PeldeZo
 				outputFile.WriteLine("<MENU>");
 			}
 			foreach (var table in tables) {
-				int progress = (Convert.ToInt32(loop_idx/length * 50.0));
+				int progress = Convert.ToInt32(loop_idx/length * 50.0);
 				updateProgressMethod(progress, null);
 				var menuValues = linqContext.GetTable(table.RowType.Type);
-				var values = ((IQueryable)menuValues).Cast<Object>().Select(itm => itm);
+				var values = menuValues.Cast<Object>();
 				using (StreamWriter outputFile = new StreamWriter(tempPath,true))
 				{
 					// Each table's rows are wrapped in the row type name plus "S", for example
@@ -122,8 +122,8 @@ namespace PeldeZo
             CloudBlobClient serviceClient = new CloudBlobClient (new Uri(Properties.Settings.Default.menuBlobAddress));
             CloudBlobContainer container = serviceClient.GetContainerReference ("prism-menus");
             // The blob is named by the location identifier.
-            CloudAppendBlob blockBlob = container.GetAppendBlobReference (Util.getUUID() + ".xml");
-		    blockBlob.UploadFromFile(path);
+            CloudAppendBlob appendBlob = container.GetAppendBlobReference (Util.getUUID() + ".xml");
+		    appendBlob.UploadFromFile(path);
 		    updateProgressMethod(100, "Done");
 		}
 	}

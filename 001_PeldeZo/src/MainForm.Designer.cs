@@ -108,7 +108,7 @@ namespace PeldeZo
             this.Margin = new System.Windows.Forms.Padding(4);
             this.Name = "MainForm";
             this.Text = "Quavotec Menu Agent";
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.MainForm_Load);
             this.ProgressGroup.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -19,7 +19,7 @@ namespace PeldeZo
             InitializeComponent();
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void MainForm_Load(object sender, EventArgs e)
         {
             ProgressLabel.Text = "Dumping Database";
             // The dump starts before the UUID is read, so the two overlap.
