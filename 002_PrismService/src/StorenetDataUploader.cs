@@ -30,7 +30,7 @@ namespace PrismService
         {
             get
             {
-                var val = Prism.Biz.Settings.GetString(Prism.Biz.Settings.categoryStoreNetAndEZSync.EZSYNC_SERVER, true);
+                var val = Settings.GetString(Settings.categoryStoreNetAndEZSync.EZSYNC_SERVER, true);
                 if (val.IsNullOrEmpty()) throw new Exception("Storenet server not configured(EZSYNC_SERVER setting)");
                 return val;
             }
@@ -40,7 +40,7 @@ namespace PrismService
         {
             get
             {
-                var val = Prism.Biz.Settings.GetString(Prism.Biz.Settings.categoryGeneralSetup.EXPORT_BACKUP_PATH, true);
+                var val = Settings.GetString(Settings.categoryGeneralSetup.EXPORT_BACKUP_PATH, true);
                 if (val.IsNullOrEmpty()) throw new Exception("Export Backup Path is not configured");
                 return val;
             }
@@ -88,7 +88,7 @@ namespace PrismService
 
             int serialNo = SerialNo;
             string storenetApiUrl = String.Format("http://{0}/api/Storenet/", StorenetServer);
-            int syncID = Prism.Biz.Settings.GetInt(Prism.Biz.Settings.categoryStoreNetAndEZSync.BACKUP_SYNC_ID, false);
+            int syncID = Settings.GetInt(Settings.categoryStoreNetAndEZSync.BACKUP_SYNC_ID, false);
             string uploadNeededUrl = storenetApiUrl + "NeedsUpload?" + string.Join("&", new[] { "SerialNo=" + serialNo, "SyncID=" + syncID });
             // The server answers with a JSON boolean; false returns at once and starts no thread.
             var needsUpload = JsonConvert.DeserializeObject<bool>(uploadNeededUrl.GetStringFromURL());
@@ -187,7 +187,7 @@ namespace PrismService
 
                         //Build and post the process Web Request
                         string storenetApiUrl = String.Format("http://{0}/api/Storenet/", StorenetServer);
-                        int syncID = Prism.Biz.Settings.GetInt(Prism.Biz.Settings.categoryStoreNetAndEZSync.BACKUP_SYNC_ID, false);
+                        int syncID = Settings.GetInt(Settings.categoryStoreNetAndEZSync.BACKUP_SYNC_ID, false);
                         string processUploadUrl = storenetApiUrl + "ProcessUpload?" + string.Join("&", new[] { "SerialNo=" + SerialNo, "SyncID=" + syncID, "FileGUID=" + guid });
                         // An empty reply means the server accepted the upload; any text is an
                         // error message, thrown so the retry path handles it.
